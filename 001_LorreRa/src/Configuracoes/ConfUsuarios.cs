@@ -463,7 +463,7 @@ namespace LorreRa.Configuracoes
             this.c1DockingTab1.TabIndex = 17;
             this.c1DockingTab1.TabsSpacing = 5;
             this.c1DockingTab1.TabStyle = TabStyleEnum.Office2007;
-            this.c1DockingTab1.VisualStyleBase = VisualStyle.Office2007Blue;
+            this.c1DockingTab1.VisualStyleBase = C1.Win.C1Command.VisualStyle.Office2007Blue;
             // 
             // c1DockingTabPage1
             // 
