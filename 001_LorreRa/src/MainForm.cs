@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using LorreRa.Ferramentas;
 using System.Data.OleDb;
 using System.IO;
 
@@ -202,7 +201,7 @@ namespace LorreRa
         {
             CloseAll();
             {
-                FerImportar frm = new FerImportar();
+                Configuracoes.Importar frm = new Configuracoes.Importar();
                 frm.MdiParent = this;
                 frm.Visible = true;
                 frm.Show();
@@ -214,7 +213,7 @@ namespace LorreRa
         {
             CloseAll();
             {
-                FerExportar frm = new FerExportar();
+                Operacoes.OpeVisualizaColeta frm = new Operacoes.OpeVisualizaColeta();
                 frm.MdiParent = this;
                 frm.Visible = true;
                 frm.Show();
