@@ -14,37 +14,28 @@ namespace LorreRa.Tests
     /// <summary>Each test runs on a new REP.mdb, made from REP.sql in a temporary folder.</summary>
     public class DadosTests : IDisposable
     {
-        private readonly string pasta = Path.Combine(Path.GetTempPath(), "LorreRa.Tests", Guid.NewGuid().ToString("N"));
+        private readonly Ambiente ambiente = new Ambiente();
+        private readonly string pasta;
         private readonly Pesquisa pesquisa = new Pesquisa();
 
         public DadosTests()
         {
-            Directory.CreateDirectory(pasta);
-            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "REP.sql"), Path.Combine(pasta, "REP.sql"));
-            AppDomain.CurrentDomain.SetData("DataDirectory", pasta);
-            // LogLORRERA writes to CurrentDirectory\LOG and shows a message box when it can't.
-            Directory.CreateDirectory(Path.Combine(Environment.CurrentDirectory, "LOG"));
+            pasta = ambiente.Pasta;
         }
 
         public void Dispose()
         {
-            Directory.Delete(pasta, true);
+            ambiente.Dispose();
         }
 
         private void Executa(string sql)
         {
-            var conexao = pesquisa.connectaDB();
-            pesquisa.buscaSemConexao(sql, conexao).Close();
-            conexao.Close();
+            ambiente.Executa(sql);
         }
 
         private List<string> Coluna(string sql, string coluna)
         {
-            var valores = new List<string>();
-            var leitor = pesquisa.busca(sql);
-            while (leitor.Read())
-                valores.Add(Convert.ToString(leitor[coluna]));
-            return valores;
+            return ambiente.Coluna(sql, coluna);
         }
 
         [Fact]
