@@ -208,7 +208,8 @@ namespace LorreRa
                         LorreRa.Operacoes.OpeCarga ondaForm = new OpeCarga();
                         ondaForm.Recebe_usuario(Convert.ToString(dataReader[0]));
                         sqlConn.Close();
-                        frm.ShowDialog();
+                        // Shown modeless: under Mono, MainForm's Application.Exit inside a modal loop never ends this one.
+                        frm.Show();
 
                         testa = 1;
                         break;
