@@ -17,6 +17,7 @@ namespace LorreRa
             Monta(this, new terminalDataTable(), new GruposDataTable(), new TbConfigDataTable(), new ColaboradoresDataTable(),
                 new UsuariosDataTable(), new EmpresasDataTable(), new LocaisDataTable(), new ColetadoDataTable(),
                 new EmpregadorDataTable(), new PontoDataTable(), new RTCDataTable(), new EmpregadoDataTable());
+            Tables.Add(new BIOMETRIADataTable());
         }
 
         public terminalDataTable terminal => (terminalDataTable)Tables["terminal"];
@@ -31,6 +32,7 @@ namespace LorreRa
         public PontoDataTable Ponto => (PontoDataTable)Tables["Ponto"];
         public RTCDataTable RTC => (RTCDataTable)Tables["RTC"];
         public EmpregadoDataTable Empregado => (EmpregadoDataTable)Tables["Empregado"];
+        public BIOMETRIADataTable BIOMETRIA => (BIOMETRIADataTable)Tables["BIOMETRIA"];
 
         /// <summary>Adds the tables and relates each one that has IDTerminal to terminal.codigo.</summary>
         internal static void Monta(DataSet dataSet, params DataTable[] tabelas)
@@ -131,6 +133,12 @@ namespace LorreRa
             }
         }
 
+        /// <summary>The fingerprint reader types a terminal may have (the table login creates).</summary>
+        public class BIOMETRIADataTable : DataTable
+        {
+            public BIOMETRIADataTable() : base("BIOMETRIA") { Colunas(this, "Id", Inteiro, "tipo", Texto); }
+        }
+
         public class EmpregadoDataTable : DataTable
         {
             public EmpregadoDataTable() : base("Empregado")
@@ -217,6 +225,7 @@ namespace LorreRa.REPDataSetTableAdapters
     }
 
     public class TbConfigTableAdapter : Adaptador<REPDataSet.TbConfigDataTable> { }
+    public class BIOMETRIATableAdapter : Adaptador<REPDataSet.BIOMETRIADataTable> { }
     public class ColetadoTableAdapter : Adaptador<REPDataSet.ColetadoDataTable> { }
     public class EmpregadorTableAdapter : Adaptador<REPDataSet.EmpregadorDataTable> { }
     public class PontoTableAdapter : Adaptador<REPDataSet.PontoDataTable> { }
