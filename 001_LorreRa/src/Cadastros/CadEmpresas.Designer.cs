@@ -29,12 +29,8 @@ namespace LorreRa.Cadastros {
             System.Windows.Forms.Label documentoLabel;
             System.Windows.Forms.Label cEILabel;
             this.empresasBindingNavigator = new System.Windows.Forms.BindingNavigator(this.components);
-            this.bindingNavigatorMoveFirstItem = new System.Windows.Forms.ToolStripButton();
-            this.bindingNavigatorMovePreviousItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorPositionItem = new System.Windows.Forms.ToolStripTextBox();
             this.bindingNavigatorCountItem = new System.Windows.Forms.ToolStripLabel();
-            this.bindingNavigatorMoveNextItem = new System.Windows.Forms.ToolStripButton();
-            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.bindingNavigatorAddNewItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorDeleteItem = new System.Windows.Forms.ToolStripButton();
@@ -105,37 +101,17 @@ namespace LorreRa.Cadastros {
             this.empresasBindingNavigator.CountItemFormat = "de {0}";
             this.empresasBindingNavigator.DeleteItem = this.bindingNavigatorDeleteItem;
             this.empresasBindingNavigator.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.bindingNavigatorMoveFirstItem,
-            this.bindingNavigatorMovePreviousItem,
             this.bindingNavigatorPositionItem,
             this.bindingNavigatorCountItem,
-            this.bindingNavigatorMoveNextItem,
-            this.bindingNavigatorMoveLastItem,
             this.bindingNavigatorSeparator,
             this.bindingNavigatorAddNewItem,
             this.bindingNavigatorDeleteItem,
             this.empresasBindingNavigatorSaveItem});
             this.empresasBindingNavigator.Location = new System.Drawing.Point(0, 0);
-            this.empresasBindingNavigator.MoveFirstItem = this.bindingNavigatorMoveFirstItem;
-            this.empresasBindingNavigator.MoveLastItem = this.bindingNavigatorMoveLastItem;
-            this.empresasBindingNavigator.MoveNextItem = this.bindingNavigatorMoveNextItem;
-            this.empresasBindingNavigator.MovePreviousItem = this.bindingNavigatorMovePreviousItem;
             this.empresasBindingNavigator.Name = "empresasBindingNavigator";
             this.empresasBindingNavigator.PositionItem = this.bindingNavigatorPositionItem;
             this.empresasBindingNavigator.Size = new System.Drawing.Size(581, 25);
             this.empresasBindingNavigator.TabIndex = 0;
-            // 
-            // bindingNavigatorMoveFirstItem
-            // 
-            this.bindingNavigatorMoveFirstItem.Name = "bindingNavigatorMoveFirstItem";
-            this.bindingNavigatorMoveFirstItem.Text = "|<";
-            this.bindingNavigatorMoveFirstItem.ToolTipText = "Primeiro";
-            // 
-            // bindingNavigatorMovePreviousItem
-            // 
-            this.bindingNavigatorMovePreviousItem.Name = "bindingNavigatorMovePreviousItem";
-            this.bindingNavigatorMovePreviousItem.Text = "<";
-            this.bindingNavigatorMovePreviousItem.ToolTipText = "Anterior";
             // 
             // bindingNavigatorPositionItem
             // 
@@ -151,18 +127,6 @@ namespace LorreRa.Cadastros {
             this.bindingNavigatorCountItem.Name = "bindingNavigatorCountItem";
             this.bindingNavigatorCountItem.Text = "de {0}";
             this.bindingNavigatorCountItem.ToolTipText = "Total de itens";
-            // 
-            // bindingNavigatorMoveNextItem
-            // 
-            this.bindingNavigatorMoveNextItem.Name = "bindingNavigatorMoveNextItem";
-            this.bindingNavigatorMoveNextItem.Text = ">";
-            this.bindingNavigatorMoveNextItem.ToolTipText = "Próximo";
-            // 
-            // bindingNavigatorMoveLastItem
-            // 
-            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
-            this.bindingNavigatorMoveLastItem.Text = ">|";
-            this.bindingNavigatorMoveLastItem.ToolTipText = "Último";
             // 
             // bindingNavigatorSeparator
             // 
@@ -324,12 +288,8 @@ namespace LorreRa.Cadastros {
         #endregion
 
         private System.Windows.Forms.BindingNavigator empresasBindingNavigator;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveFirstItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMovePreviousItem;
         private System.Windows.Forms.ToolStripTextBox bindingNavigatorPositionItem;
         private System.Windows.Forms.ToolStripLabel bindingNavigatorCountItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
         private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator;
         private System.Windows.Forms.ToolStripButton bindingNavigatorAddNewItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorDeleteItem;

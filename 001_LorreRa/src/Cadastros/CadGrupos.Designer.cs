@@ -27,12 +27,8 @@ namespace LorreRa.Cadastros {
             System.Windows.Forms.Label grupoLabel;
             System.Windows.Forms.Label terminalLabel;
             this.gruposBindingNavigator = new System.Windows.Forms.BindingNavigator(this.components);
-            this.bindingNavigatorMoveFirstItem = new System.Windows.Forms.ToolStripButton();
-            this.bindingNavigatorMovePreviousItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorPositionItem = new System.Windows.Forms.ToolStripTextBox();
             this.bindingNavigatorCountItem = new System.Windows.Forms.ToolStripLabel();
-            this.bindingNavigatorMoveNextItem = new System.Windows.Forms.ToolStripButton();
-            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.bindingNavigatorAddNewItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorDeleteItem = new System.Windows.Forms.ToolStripButton();
@@ -81,37 +77,17 @@ namespace LorreRa.Cadastros {
             this.gruposBindingNavigator.CountItemFormat = "de {0}";
             this.gruposBindingNavigator.DeleteItem = this.bindingNavigatorDeleteItem;
             this.gruposBindingNavigator.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.bindingNavigatorMoveFirstItem,
-            this.bindingNavigatorMovePreviousItem,
             this.bindingNavigatorPositionItem,
             this.bindingNavigatorCountItem,
-            this.bindingNavigatorMoveNextItem,
-            this.bindingNavigatorMoveLastItem,
             this.bindingNavigatorSeparator,
             this.bindingNavigatorAddNewItem,
             this.bindingNavigatorDeleteItem,
             this.gruposBindingNavigatorSaveItem});
             this.gruposBindingNavigator.Location = new System.Drawing.Point(0, 0);
-            this.gruposBindingNavigator.MoveFirstItem = this.bindingNavigatorMoveFirstItem;
-            this.gruposBindingNavigator.MoveLastItem = this.bindingNavigatorMoveLastItem;
-            this.gruposBindingNavigator.MoveNextItem = this.bindingNavigatorMoveNextItem;
-            this.gruposBindingNavigator.MovePreviousItem = this.bindingNavigatorMovePreviousItem;
             this.gruposBindingNavigator.Name = "gruposBindingNavigator";
             this.gruposBindingNavigator.PositionItem = this.bindingNavigatorPositionItem;
             this.gruposBindingNavigator.Size = new System.Drawing.Size(581, 25);
             this.gruposBindingNavigator.TabIndex = 0;
-            // 
-            // bindingNavigatorMoveFirstItem
-            // 
-            this.bindingNavigatorMoveFirstItem.Name = "bindingNavigatorMoveFirstItem";
-            this.bindingNavigatorMoveFirstItem.Text = "|<";
-            this.bindingNavigatorMoveFirstItem.ToolTipText = "Primeiro";
-            // 
-            // bindingNavigatorMovePreviousItem
-            // 
-            this.bindingNavigatorMovePreviousItem.Name = "bindingNavigatorMovePreviousItem";
-            this.bindingNavigatorMovePreviousItem.Text = "<";
-            this.bindingNavigatorMovePreviousItem.ToolTipText = "Anterior";
             // 
             // bindingNavigatorPositionItem
             // 
@@ -127,18 +103,6 @@ namespace LorreRa.Cadastros {
             this.bindingNavigatorCountItem.Name = "bindingNavigatorCountItem";
             this.bindingNavigatorCountItem.Text = "de {0}";
             this.bindingNavigatorCountItem.ToolTipText = "Total de itens";
-            // 
-            // bindingNavigatorMoveNextItem
-            // 
-            this.bindingNavigatorMoveNextItem.Name = "bindingNavigatorMoveNextItem";
-            this.bindingNavigatorMoveNextItem.Text = ">";
-            this.bindingNavigatorMoveNextItem.ToolTipText = "Próximo";
-            // 
-            // bindingNavigatorMoveLastItem
-            // 
-            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
-            this.bindingNavigatorMoveLastItem.Text = ">|";
-            this.bindingNavigatorMoveLastItem.ToolTipText = "Último";
             // 
             // bindingNavigatorSeparator
             // 
@@ -326,12 +290,8 @@ namespace LorreRa.Cadastros {
         #endregion
 
         private System.Windows.Forms.BindingNavigator gruposBindingNavigator;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveFirstItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMovePreviousItem;
         private System.Windows.Forms.ToolStripTextBox bindingNavigatorPositionItem;
         private System.Windows.Forms.ToolStripLabel bindingNavigatorCountItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
         private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator;
         private System.Windows.Forms.ToolStripButton bindingNavigatorAddNewItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorDeleteItem;

@@ -26,12 +26,8 @@ namespace LorreRa.Cadastros {
             this.components = new System.ComponentModel.Container();
             System.Windows.Forms.Label descLocaLabel;
             this.locaisBindingNavigator = new System.Windows.Forms.BindingNavigator(this.components);
-            this.bindingNavigatorMoveFirstItem = new System.Windows.Forms.ToolStripButton();
-            this.bindingNavigatorMovePreviousItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorPositionItem = new System.Windows.Forms.ToolStripTextBox();
             this.bindingNavigatorCountItem = new System.Windows.Forms.ToolStripLabel();
-            this.bindingNavigatorMoveNextItem = new System.Windows.Forms.ToolStripButton();
-            this.bindingNavigatorMoveLastItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorSeparator = new System.Windows.Forms.ToolStripSeparator();
             this.bindingNavigatorAddNewItem = new System.Windows.Forms.ToolStripButton();
             this.bindingNavigatorDeleteItem = new System.Windows.Forms.ToolStripButton();
@@ -72,37 +68,17 @@ namespace LorreRa.Cadastros {
             this.locaisBindingNavigator.CountItemFormat = "de {0}";
             this.locaisBindingNavigator.DeleteItem = this.bindingNavigatorDeleteItem;
             this.locaisBindingNavigator.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.bindingNavigatorMoveFirstItem,
-            this.bindingNavigatorMovePreviousItem,
             this.bindingNavigatorPositionItem,
             this.bindingNavigatorCountItem,
-            this.bindingNavigatorMoveNextItem,
-            this.bindingNavigatorMoveLastItem,
             this.bindingNavigatorSeparator,
             this.bindingNavigatorAddNewItem,
             this.bindingNavigatorDeleteItem,
             this.locaisBindingNavigatorSaveItem});
             this.locaisBindingNavigator.Location = new System.Drawing.Point(0, 0);
-            this.locaisBindingNavigator.MoveFirstItem = this.bindingNavigatorMoveFirstItem;
-            this.locaisBindingNavigator.MoveLastItem = this.bindingNavigatorMoveLastItem;
-            this.locaisBindingNavigator.MoveNextItem = this.bindingNavigatorMoveNextItem;
-            this.locaisBindingNavigator.MovePreviousItem = this.bindingNavigatorMovePreviousItem;
             this.locaisBindingNavigator.Name = "locaisBindingNavigator";
             this.locaisBindingNavigator.PositionItem = this.bindingNavigatorPositionItem;
             this.locaisBindingNavigator.Size = new System.Drawing.Size(581, 25);
             this.locaisBindingNavigator.TabIndex = 0;
-            // 
-            // bindingNavigatorMoveFirstItem
-            // 
-            this.bindingNavigatorMoveFirstItem.Name = "bindingNavigatorMoveFirstItem";
-            this.bindingNavigatorMoveFirstItem.Text = "|<";
-            this.bindingNavigatorMoveFirstItem.ToolTipText = "Primeiro";
-            // 
-            // bindingNavigatorMovePreviousItem
-            // 
-            this.bindingNavigatorMovePreviousItem.Name = "bindingNavigatorMovePreviousItem";
-            this.bindingNavigatorMovePreviousItem.Text = "<";
-            this.bindingNavigatorMovePreviousItem.ToolTipText = "Anterior";
             // 
             // bindingNavigatorPositionItem
             // 
@@ -118,18 +94,6 @@ namespace LorreRa.Cadastros {
             this.bindingNavigatorCountItem.Name = "bindingNavigatorCountItem";
             this.bindingNavigatorCountItem.Text = "de {0}";
             this.bindingNavigatorCountItem.ToolTipText = "Total de itens";
-            // 
-            // bindingNavigatorMoveNextItem
-            // 
-            this.bindingNavigatorMoveNextItem.Name = "bindingNavigatorMoveNextItem";
-            this.bindingNavigatorMoveNextItem.Text = ">";
-            this.bindingNavigatorMoveNextItem.ToolTipText = "Próximo";
-            // 
-            // bindingNavigatorMoveLastItem
-            // 
-            this.bindingNavigatorMoveLastItem.Name = "bindingNavigatorMoveLastItem";
-            this.bindingNavigatorMoveLastItem.Text = ">|";
-            this.bindingNavigatorMoveLastItem.ToolTipText = "Último";
             // 
             // bindingNavigatorSeparator
             // 
@@ -253,12 +217,8 @@ namespace LorreRa.Cadastros {
         #endregion
 
         private System.Windows.Forms.BindingNavigator locaisBindingNavigator;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveFirstItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMovePreviousItem;
         private System.Windows.Forms.ToolStripTextBox bindingNavigatorPositionItem;
         private System.Windows.Forms.ToolStripLabel bindingNavigatorCountItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveNextItem;
-        private System.Windows.Forms.ToolStripButton bindingNavigatorMoveLastItem;
         private System.Windows.Forms.ToolStripSeparator bindingNavigatorSeparator;
         private System.Windows.Forms.ToolStripButton bindingNavigatorAddNewItem;
         private System.Windows.Forms.ToolStripButton bindingNavigatorDeleteItem;
