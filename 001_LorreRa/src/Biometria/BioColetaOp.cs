@@ -329,8 +329,8 @@ namespace LorreRa.Biometria
                                                     }
                                                     else if (bBuffer[tamResposta - 7] == 0x3E) // 0x4D ou 0x46  //Template não existe
                                                     {
-                                                        AsyncWriteLine("Erro ao coletar o template referente a matricula " + matricula + ", esta fora do padrão!\r\n");
                                                         matricula = String.Format("{0:X2}{1:X2}{2:X2}{3:X2}{4:X2}{5:X2}", bBuffer[tamResposta - 6 - 1], bBuffer[tamResposta - 5 - 1], bBuffer[tamResposta - 4 - 1], bBuffer[tamResposta - 3 - 1], bBuffer[tamResposta - 2 - 1], bBuffer[tamResposta - 1 - 1]);
+                                                        AsyncWriteLine("Erro ao coletar o template referente a matricula " + matricula + ", esta fora do padrão!\r\n");
                                                         GravaLogErroBio(matricula, Convert.ToString(rdrColb["IP"]), "Template não existe no biometrico!");
                                                     }
                                                     else
@@ -800,6 +800,12 @@ namespace LorreRa.Biometria
         /// </summary>
         private void processaErroBio()
         {
+            if (listView1.InvokeRequired)
+            {
+                listView1.Invoke(new MethodInvoker(processaErroBio));
+                return;
+            }
+            listView1.Items.Clear();
             if (File.Exists(@"LogErroBio.txt")) //Checks if file exists
             {
                 // FileShare.None makes this open fail while another handle has the log open.
@@ -816,16 +822,8 @@ namespace LorreRa.Biometria
                     item = new ListViewItem(readLine.Substring(0, 19).ToString()+"",0);
                     item.SubItems.Add(readLine.Substring(19, 12).ToString() + "");
                     item.SubItems.Add(readLine.Substring(31, readLine.Length-31).ToString() + "");
-                    // Items are only added through the Invoke branch, that is, when this runs off
-                    // the UI thread. Each call appends rows and never removes earlier ones.
-                    if (this.listView1.InvokeRequired)
-                    {
-                        this.listView1.Invoke(new MethodInvoker(() =>
-                        {
-                            listView1.Items.Add(item);
-                            listView1.EnsureVisible(listView1.Items.Count - 1);
-                        }));
-                    }
+                    listView1.Items.Add(item);
+                    listView1.EnsureVisible(listView1.Items.Count - 1);
                 }
                 read.Close();
             }
@@ -1058,6 +1056,9 @@ namespace LorreRa.Biometria
             // listView1
             // 
             this.listView1.Activation = System.Windows.Forms.ItemActivation.OneClick;
+            this.listView1.Columns.Add("Data", 120);
+            this.listView1.Columns.Add("Matrícula", 100);
+            this.listView1.Columns.Add("Erro", 260);
             this.listView1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.listView1.ForeColor = System.Drawing.SystemColors.WindowText;
             this.listView1.FullRowSelect = true;
