@@ -345,11 +345,11 @@ namespace REPTerminal
             return Junta(Txt("*\0"), DeHex(e.Key), t1, t2, Txt(s.posTemplates >= Templates.Count ? "." : ","));
         }
 
-        /// <summary>'t' 0 [CPF(6)] Mat(6) 0 T1 1 T2: 836 bytes (413), 842 (INMETRO, 413), 863 (INMETRO, 424).</summary>
+        /// <summary>'t' 0 [CPF(6)] Mat(6) 0 T1 1 T2: 836 bytes (413), 842 (INMETRO, 413), 864 (INMETRO, 424).</summary>
         byte[] CargaTemplate(byte[] p, int n)
         {
-            int ini = n == 836 ? 2 : 8, tam = n == 863 ? 424 : 413;
-            if ((n != 836 && n != 842 && n != 863) || p[ini + 6] != 0 || p[ini + 7 + tam] != 1)
+            int ini = n == 836 ? 2 : 8, tam = n == 864 ? 424 : 413;
+            if ((n != 836 && n != 842 && n != 864) || p[ini + 6] != 0 || p[ini + 7 + tam] != 1)
                 return new byte[] { (byte)'t', 1 };
             byte[] t1 = new byte[tam], t2 = new byte[tam];
             Array.Copy(p, ini + 7, t1, 0, tam);

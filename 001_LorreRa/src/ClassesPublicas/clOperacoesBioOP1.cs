@@ -431,10 +431,10 @@ namespace LorreRa.ClassesPublicas
                     io.memcpy(entrada, temp1BCD, 15, 0, 424);
 
                 // The marker sits right after template 1: 15 + 424 = 439, so template 2 starts at
-                // 440 and the frame ends at 440 + 424 - 1 = 863.
+                // 440 and the frame is 440 + 424 = 864 bytes.
                 entrada[439] = 1;
                     io.memcpy(entrada, temp2BCD, 440, 0, 424);
-                    if (sock.EnviaTcp(entrada, 863) == 0)
+                    if (sock.EnviaTcp(entrada, 864) == 0)
                 {
                         resultado = sock.RecebeTcp(dados, timeout * 2);
                     if (resultado != -1)
