@@ -4,6 +4,8 @@ using System.Data.OleDb;
 using System.Text;
 using System.Windows.Forms;
 using System.Data;
+using LorreRa.ClassesPublicas;
+using LorreRa.Operacoes;
 
 namespace EllaLor
 {
@@ -31,9 +33,9 @@ namespace EllaLor
             System.Text.Decoder utf8Decoder = Encoding.UTF8.GetDecoder();
 
             //Configurando conexão e pegando o terminal
-            conn = pesquisa.criaConexao();
+            conn = pesquisa.connectaDB();
             sql = pesquisa.terminal();
-            retorno2 = pesquisa.busca(sql, conn);
+            retorno2 = pesquisa.buscaSemConexao(sql, conn);
             //fim da configuração
 
             textoLog.AppendText("Inicio " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));
@@ -46,7 +48,7 @@ namespace EllaLor
                 int TotRegTipo5 = 0;
 
                 sql = pesquisa.buscaTerminal(Convert.ToString(retorno2["IP"]));
-                retorno = pesquisa.busca(sql, conn);
+                retorno = pesquisa.buscaSemConexao(sql, conn);
 
                 if (retorno.Read())
                 {
@@ -248,7 +250,7 @@ namespace EllaLor
                     textoLog.AppendText("Terminal não encontrado");
                 }
             }
-            pesquisa.finalizaConexao(conn);
+            conn.Close();
 
             textoLog.AppendText("Fim " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));
 

@@ -37,6 +37,12 @@ namespace LorreRa.Operacoes
                    "WHERE g.IDGrupo IN (" + idGrupos + ") ORDER BY t.IP";
         }
 
+        /// <summary>Todos os terminais (o coletor EllaLor lê IP, codigo e ParcialAFD).</summary>
+        public string terminal()
+        {
+            return "SELECT * FROM terminal";
+        }
+
         /// <summary>O terminal do IP com a empresa (razão social, documento, CEI) e o local.</summary>
         public string buscaTerminal(string ip)
         {
