@@ -82,7 +82,7 @@ namespace LorreRa.Configuracoes
                 VERIFICA.Read();
                 if (VERIFICA.HasRows == true)
                 {
-                    if (Convert.ToString(VERIFICA["login"]) != usuario)
+                    if (Convert.ToString(VERIFICA["cpf"]) != Cpf)
                     {
                         check = true;
                     }
@@ -105,14 +105,6 @@ namespace LorreRa.Configuracoes
                     {
                         check = true;
                     }
-                    else
-                    {
-                        check = false;
-                    }
-                }
-                else
-                {
-                    check = false;
                 }
             }            
             return check;
@@ -171,6 +163,7 @@ namespace LorreRa.Configuracoes
                 }
             }
             this.usuariosBindingSource.AddNew();
+            this.usuariosBindingSource.MoveLast(); // o Mono não leva a posição ao registro novo
             this.bindingNavigatorAddNewItem.Enabled = false;
         }
         private void CPFTextBox_KeyPress(object sender, KeyPressEventArgs e)
