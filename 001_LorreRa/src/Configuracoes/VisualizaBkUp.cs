@@ -344,9 +344,8 @@ namespace LorreRa.Configuracoes
         /// <param name="e"></param>
         private void VisualizaBkUp_Load(object sender, EventArgs e)
         {
-            // The Empregador, RTC and Empregado grids read through relations of
-            // terminalBindingSource, so they show only the selected terminal's rows. The Geral and
-            // Ponto grids are bound to their whole tables.
+            // Every tab's grid reads through a relation of terminalBindingSource, so it shows only
+            // the selected terminal's rows.
             this.coletadoTableAdapter.Fill(this.rEPBkUpDataSet.Coletado);
             this.rTCTableAdapter.Fill(this.rEPBkUpDataSet.RTC);
             this.pontoTableAdapter.Fill(this.rEPBkUpDataSet.Ponto);
@@ -518,7 +517,7 @@ namespace LorreRa.Configuracoes
             this.DBGridAFD.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.DBGridAFD.DataSource = this.terminalColetadoBindingSource;
+            this.DBGridAFD.DataSource = this.coletadoBindingSource;
             this.DBGridAFD.FilterBar = true;
             this.DBGridAFD.GroupByCaption = "Drag a column header here to group by that column";
             this.DBGridAFD.Images.Add(((System.Drawing.Image)(resources.GetObject("DBGridAFD.Images"))));
@@ -564,7 +563,7 @@ namespace LorreRa.Configuracoes
             this.DBGridEmpregador.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.DBGridEmpregador.DataSource = this.terminalEmpregadorBindingSource;
+            this.DBGridEmpregador.DataSource = this.empregadorBindingSource;
             this.DBGridEmpregador.FilterBar = true;
             this.DBGridEmpregador.GroupByCaption = "Drag a column header here to group by that column";
             this.DBGridEmpregador.Images.Add(((System.Drawing.Image)(resources.GetObject("DBGridEmpregador.Images"))));
@@ -595,7 +594,7 @@ namespace LorreRa.Configuracoes
             this.DBGridPonto.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.DBGridPonto.DataSource = this.terminalPontoBindingSource;
+            this.DBGridPonto.DataSource = this.pontoBindingSource;
             this.DBGridPonto.FilterBar = true;
             this.DBGridPonto.GroupByCaption = "Drag a column header here to group by that column";
             this.DBGridPonto.Images.Add(((System.Drawing.Image)(resources.GetObject("DBGridPonto.Images"))));
@@ -648,8 +647,8 @@ namespace LorreRa.Configuracoes
             // 
             // terminalRTCBindingSource
             // 
-            this.terminalRTCBindingSource.DataMember = "terminal_RTC";
             this.terminalRTCBindingSource.DataSource = this.terminalBindingSource;
+            this.terminalRTCBindingSource.DataMember = "terminal_RTC";
             // 
             // c1DockingTabPage5
             // 
@@ -684,8 +683,8 @@ namespace LorreRa.Configuracoes
             // 
             // terminalEmpregadoBindingSource
             // 
-            this.terminalEmpregadoBindingSource.DataMember = "terminal_Empregado";
             this.terminalEmpregadoBindingSource.DataSource = this.terminalBindingSource;
+            this.terminalEmpregadoBindingSource.DataMember = "terminal_Empregado";
             // 
             // DBGridTerminais
             // 
@@ -849,8 +848,8 @@ namespace LorreRa.Configuracoes
             // 
             // empregadorBindingSource
             // 
-            this.empregadorBindingSource.DataMember = "terminal_Empregador";
             this.empregadorBindingSource.DataSource = this.terminalBindingSource;
+            this.empregadorBindingSource.DataMember = "terminal_Empregador";
             // 
             // empregadorTableAdapter
             // 
@@ -858,8 +857,8 @@ namespace LorreRa.Configuracoes
             // 
             // pontoBindingSource
             // 
-            this.pontoBindingSource.DataMember = "terminal_Ponto";
             this.pontoBindingSource.DataSource = this.terminalBindingSource;
+            this.pontoBindingSource.DataMember = "terminal_Ponto";
             // 
             // pontoTableAdapter
             // 
@@ -876,8 +875,8 @@ namespace LorreRa.Configuracoes
             // 
             // coletadoBindingSource
             // 
-            this.coletadoBindingSource.DataMember = "terminal_Coletado";
             this.coletadoBindingSource.DataSource = this.terminalBindingSource;
+            this.coletadoBindingSource.DataMember = "terminal_Coletado";
             // 
             // coletadoTableAdapter
             // 
