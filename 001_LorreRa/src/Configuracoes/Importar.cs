@@ -44,6 +44,7 @@ namespace LorreRa.Configuracoes
 
         private void c1Button1_Click(object sender, EventArgs e)
         {
+            SelectValue = Convert.ToInt32(comboBox1.SelectedValue);
             if (c1Button1.Text == "Carregar...")
             {
                 txApp.Clear();
@@ -67,7 +68,6 @@ namespace LorreRa.Configuracoes
                     sThread.Abort();
                 }
             }
-            SelectValue = Convert.ToInt32(comboBox1.SelectedValue);
         }
         
         private void Threadc1Button1_Click()
