@@ -82,7 +82,7 @@ namespace LorreRa.Configuracoes
                 VERIFICA.Read();
                 if (VERIFICA.HasRows == true)
                 {
-                    if (Convert.ToString(VERIFICA["cpf"]) != Cpf)
+                    if (Convert.ToString(VERIFICA["cpf"]) != Cpf && Convert.ToString(VERIFICA["cpf"]) != "")
                     {
                         check = true;
                     }
