@@ -66,16 +66,23 @@ namespace LorreRa.Tests
             }
         }
 
-        /// <summary>Runs a private handler of a form, as its button or event would.</summary>
+        private const BindingFlags Membros = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+        /// <summary>Runs a private handler of a form (or of the form it derives from), as its button or event would.</summary>
         public static void Clica(object tela, string metodo)
         {
-            tela.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance)
-                .Invoke(tela, new object[] { tela, EventArgs.Empty });
+            Type tipo = tela.GetType();
+            while (tipo.GetMethod(metodo, Membros) == null)
+                tipo = tipo.BaseType;
+            tipo.GetMethod(metodo, Membros).Invoke(tela, new object[] { tela, EventArgs.Empty });
         }
 
         public static T Campo<T>(object tela, string nome)
         {
-            return (T)tela.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(tela);
+            Type tipo = tela.GetType();
+            while (tipo.GetField(nome, Membros) == null)
+                tipo = tipo.BaseType;
+            return (T)tipo.GetField(nome, Membros).GetValue(tela);
         }
 
         public void Executa(string sql)

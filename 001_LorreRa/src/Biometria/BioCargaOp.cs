@@ -9,21 +9,22 @@ namespace LorreRa.Biometria
 {
     /// <summary>
     /// Carrega nos terminais escolhidos (por grupo ou por terminal) os templates guardados em
-    /// contdig_tsi1 dos colaboradores escolhidos.
+    /// contdig_tsi1 dos colaboradores escolhidos. BioExluiOp, a mesma tela, os exclui.
     /// </summary>
     public partial class BioCargaOp : C1.Win.C1Ribbon.C1RibbonForm
     {
-        SocketPG sock;
+        protected SocketPG sock;
         private delegate void AsyncWrite(string Text);
         private delegate void SetControlValueCallback(Control oControl, string propName, object propValue);
         Operacoes.Pesquisa pesquisa = new Operacoes.Pesquisa();
-        InsertBio stBio = new InsertBio();
+        internal InsertBio stBio = new InsertBio();
         ios io = new ios();
-        clOperacoesBioOP1 opBio = new clOperacoesBioOP1();
+        internal clOperacoesBioOP1 opBio = new clOperacoesBioOP1();
         Thread sThread;
-        // O terminal e a matrícula da carga em curso, lidos por templates().
-        string IPAtual, matriculaAtual, biometriaAtual;
-        bool inmetroAtual;
+        // O terminal e a matrícula em curso, lidos por templates() e processaMatricula().
+        protected string IPAtual, matriculaAtual, biometriaAtual;
+        protected bool inmetroAtual;
+        protected string operacao = "Carga";
 
         public BioCargaOp()
         {
@@ -70,7 +71,7 @@ namespace LorreRa.Biometria
             {
                 List<string> IPs = new List<string>();
                 if (c1DockingTab1.SelectedIndex == 0)
-                {// Carga por grupo de maquinas
+                {// por grupo de maquinas
                     string grupos = "0";
                     for (int i = 0; i < DBGridGrupos.RowCount; i++)
                     {
@@ -83,7 +84,7 @@ namespace LorreRa.Biometria
                     rdrGrupo.Close();
                 }
                 else
-                {// Carga por terminal
+                {// por terminal
                     for (int i = 0; i < DBGridTerminais.RowCount; i++)
                     {
                         if (Convert.ToString(DBGridTerminais.Columns["selecionado"].CellValue(i)) == "True")
@@ -113,18 +114,14 @@ namespace LorreRa.Biometria
                         continue;
                     }
 
-                    AsyncWriteLine("Iniciando carga dos templates no terminal: " + IP + "\r\n");
+                    AsyncWriteLine("Iniciando " + operacao.ToLower() + " dos templates no terminal: " + IP + "\r\n");
                     sock = new SocketPG();
                     for (int i = 0; i < DBGridColab.RowCount; i++)
                     {
                         if (Convert.ToString(DBGridColab.Columns["selecionado"].CellValue(i)) == "True")
                         {
                             matriculaAtual = String.Format("{0:000000000000}", Convert.ToInt64(DBGridColab.Columns["Matricula"].CellValue(i)));
-                            // buscaTemplate chama templates(), que envia os dois templates ao terminal.
-                            if (stBio.buscaTemplate(matriculaAtual, this) == 0)
-                            {
-                                AsyncWriteLine("Matrícula " + matriculaAtual + " sem template cadastrado para carregar." + "\r\n");
-                            }
+                            processaMatricula();
                         }
                     }
                     sock.Disconecta();
@@ -136,12 +133,21 @@ namespace LorreRa.Biometria
             }
             finally
             {
-                AsyncWriteLine("Fim da Carga!" + "\r\n");
+                AsyncWriteLine("Fim da " + operacao + "!" + "\r\n");
                 if (sock != null)
                 {
                     sock.Disconecta();
                 }
                 SetControlPropertyValue(c1Button1, "Text", "Enviar");
+            }
+        }
+
+        /// <summary>Carrega a matrícula em curso: buscaTemplate chama templates(), que envia os dois templates.</summary>
+        protected virtual void processaMatricula()
+        {
+            if (stBio.buscaTemplate(matriculaAtual, this) == 0)
+            {
+                AsyncWriteLine("Matrícula " + matriculaAtual + " sem template cadastrado para carregar." + "\r\n");
             }
         }
 
