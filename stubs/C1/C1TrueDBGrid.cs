@@ -49,7 +49,26 @@ namespace C1.Win.C1TrueDBGrid
             Controls.Add(grade);
         }
 
-        public object DataSource { get { return dados; } set { grade.DataSource = dados = value; } }
+        public object DataSource
+        {
+            get { return dados; }
+            set
+            {
+                grade.DataSource = dados = value;
+                // O DataGridView do Mono não refaz as colunas quando a lista muda de campos (a lista filha
+                // ligada antes de haver o registro pai tem os campos da própria lista): refeitas aqui.
+                if (value is IBindingList)
+                    ((IBindingList)value).ListChanged += (s, e) =>
+                    {
+                        if (e.ListChangedType == ListChangedType.Reset && grade.Columns.Count > 0 &&
+                            !grade.Columns.Cast<DataGridViewColumn>().Select(c => c.DataPropertyName).SequenceEqual(Campos().Select(c => c.Name)))
+                        {
+                            grade.DataSource = null;
+                            grade.DataSource = dados;
+                        }
+                    };
+            }
+        }
         public C1DataColumnCollection Columns { get; private set; }
         public bool AllowUpdate { get { return !grade.ReadOnly; } set { grade.ReadOnly = !value; } }
         public bool AllowColMove { get { return grade.AllowUserToOrderColumns; } set { grade.AllowUserToOrderColumns = value; } }
