@@ -145,8 +145,8 @@ namespace LorreRa.Operacoes
             // 
             // terminalColetadoBindingSource1
             // 
-            this.terminalColetadoBindingSource1.DataMember = "terminal_Coletado";
             this.terminalColetadoBindingSource1.DataSource = this.terminalBindingSource;
+            this.terminalColetadoBindingSource1.DataMember = "terminal_Coletado";
             // 
             // c1DockingTabPage2
             // 
@@ -182,8 +182,8 @@ namespace LorreRa.Operacoes
             // 
             // terminalEmpregadorBindingSource
             // 
-            this.terminalEmpregadorBindingSource.DataMember = "terminal_Empregador";
             this.terminalEmpregadorBindingSource.DataSource = this.terminalBindingSource;
+            this.terminalEmpregadorBindingSource.DataMember = "terminal_Empregador";
             // 
             // c1DockingTabPage3
             // 
@@ -219,8 +219,8 @@ namespace LorreRa.Operacoes
             // 
             // terminalPontoBindingSource
             // 
-            this.terminalPontoBindingSource.DataMember = "terminal_Ponto";
             this.terminalPontoBindingSource.DataSource = this.terminalBindingSource;
+            this.terminalPontoBindingSource.DataMember = "terminal_Ponto";
             // 
             // c1DockingTabPage4
             // 
@@ -256,8 +256,8 @@ namespace LorreRa.Operacoes
             // 
             // terminalRTCBindingSource
             // 
-            this.terminalRTCBindingSource.DataMember = "terminal_RTC";
             this.terminalRTCBindingSource.DataSource = this.terminalBindingSource;
+            this.terminalRTCBindingSource.DataMember = "terminal_RTC";
             // 
             // c1DockingTabPage5
             // 
@@ -294,8 +294,8 @@ namespace LorreRa.Operacoes
             // 
             // terminalEmpregadoBindingSource
             // 
-            this.terminalEmpregadoBindingSource.DataMember = "terminal_Empregado";
             this.terminalEmpregadoBindingSource.DataSource = this.terminalBindingSource;
+            this.terminalEmpregadoBindingSource.DataMember = "terminal_Empregado";
             // 
             // empregadorTableAdapter
             // 

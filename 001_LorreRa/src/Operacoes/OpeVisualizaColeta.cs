@@ -61,9 +61,10 @@ namespace LorreRa.Operacoes
                 case 0://Geral--------------------------------------Exporta os dados da tabela da página Geral no formato TXT.
                     // The old file is deleted first because each row is written by a separate
                     // call; without the delete, a second export would add to the previous one.
-                    if (File.Exists("Export\\Geral-" + NSerial + ".txt"))
+                    // Exists and Delete take "/": under Mono, MONO_IOMAP maps "\" only when a file is opened.
+                    if (File.Exists("Export/Geral-" + NSerial + ".txt"))
                     {
-                        File.Delete("Export\\Geral-" + NSerial + ".txt");
+                        File.Delete("Export/Geral-" + NSerial + ".txt");
                     }
                     // RowCount reflects what the grid shows, so an active filter bar limits which
                     // rows are exported; an empty grid produces no file but still shows the
@@ -76,9 +77,9 @@ namespace LorreRa.Operacoes
                     MessageBox.Show("Relatório exportado com sucesso!!!");
                     break;
                 case 1://Empregador---------------------------------Exporta os dados da tabela da página Empregador no formato TXT.
-                    if (File.Exists("Export\\Empregador-"+ NSerial +".txt"))
+                    if (File.Exists("Export/Empregador-"+ NSerial +".txt"))
                     {
-                        File.Delete("Export\\Empregador-" + NSerial + ".txt");
+                        File.Delete("Export/Empregador-" + NSerial + ".txt");
                     }
                     for (int i = 0; i < DBGridEmpregador.RowCount; i++)
                     {
@@ -96,9 +97,9 @@ namespace LorreRa.Operacoes
                     break;
                 case 2://Ponto--------------------------------------Exporta os dados da tabela da página Ponto no formato TXT.
                     Pesquisa pp = new Operacoes.Pesquisa();
-                    if (File.Exists("Export\\Ponto-" + NSerial + ".txt"))
+                    if (File.Exists("Export/Ponto-" + NSerial + ".txt"))
                     {
-                        File.Delete("Export\\Ponto-" + NSerial + ".txt");
+                        File.Delete("Export/Ponto-" + NSerial + ".txt");
                     }
                     System.Data.OleDb.OleDbDataReader sqlPonto;
                     
@@ -139,9 +140,9 @@ namespace LorreRa.Operacoes
                     MessageBox.Show("Ponto exportado com sucesso!!!");
                     break;
                 case 3://Relógio--------------------------------------Exporta os dados da tabela da página Relogio no formato TXT.
-                    if (File.Exists("Export\\Relogio-" + NSerial + ".txt"))
+                    if (File.Exists("Export/Relogio-" + NSerial + ".txt"))
                     {
-                        File.Delete("Export\\Relogio-" + NSerial + ".txt");
+                        File.Delete("Export/Relogio-" + NSerial + ".txt");
                     }
                     for (int i = 0; i < DBGridRTC.RowCount; i++)
                     {
@@ -155,9 +156,9 @@ namespace LorreRa.Operacoes
                     MessageBox.Show("Relógio exportado com sucesso!!!");
                     break;
                 case 4://Empregado----------------------------------Exporta os dados da tabela da página Empregado no formato TXT.
-                    if (File.Exists("Export\\Empregado-" + NSerial + ".txt"))
+                    if (File.Exists("Export/Empregado-" + NSerial + ".txt"))
                     {
-                        File.Delete("Export\\Empregado-" + NSerial + ".txt");
+                        File.Delete("Export/Empregado-" + NSerial + ".txt");
                     }
                     for (int i = 0; i < DBGridEmpregado.RowCount; i++)
                     {
