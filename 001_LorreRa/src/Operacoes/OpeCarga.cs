@@ -304,17 +304,15 @@ namespace LorreRa.Operacoes
                                         // since the terminal query is built from DadoPonto["IP"].
                                         if (RetornaTipoReP(Convert.ToString(DadoPonto["IP"])))
                                         {
-                                        	// The document number has '-', '/' and '.' stripped
-                                        	// before formatting. The value passed to string.Format
-                                        	// is a string, so the numeric pattern
-                                        	// "{0:00000000000000}" does not pad it and the digits
-                                        	// pass through as entered. A CNPJ typed as
-                                        	// 12.345.678/0001-90 arrives as 12345678000190.
-                                        	intError = cgEmpre.setEmpregador_inmetro(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), string.Format("{0:00000000000000}",Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "")), string.Format("{0:000000000000}",Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "")), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
+                                        	// The document number has '-', '/' and '.' stripped,
+                                        	// then is padded with zeros to 14 digits (CEI to 12). A
+                                        	// CNPJ typed as 12.345.678/0001-90 arrives as
+                                        	// 12345678000190.
+                                        	intError = cgEmpre.setEmpregador_inmetro(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(14, '0'), Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(12, '0'), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
                                         }
                                         else
                                         {
-                                        	intError = cgEmpre.setEmpregador(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), string.Format("{0:00000000000000}",Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "")), string.Format("{0:000000000000}",Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "")), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000);
+                                        	intError = cgEmpre.setEmpregador(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(14, '0'), Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(12, '0'), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000);
                                         }
                                         
                                         // A positive return counts as a completed exchange; the
@@ -485,18 +483,16 @@ namespace LorreRa.Operacoes
 
 	                                if (RetornaTipoReP(Convert.ToString(DadosTerminal["IP"])))
 	                                {
-	                                	intError = cgEmpre.setEmpregador_inmetro(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), string.Format("{0:00000000000000}",Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "")), string.Format("{0:000000000000}",Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "")), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
+	                                	intError = cgEmpre.setEmpregador_inmetro(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(14, '0'), Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(12, '0'), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
 	                                }
 	                                else
 	                                {
-	                                	intError = cgEmpre.setEmpregador(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), string.Format("{0:00000000000000}",Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "")), string.Format("{0:000000000000}",Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "")), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000);
+	                                	intError = cgEmpre.setEmpregador(sock, Convert.ToString(DadosTerminal["IP"]), Convert.ToByte(DadosTerminal["Tipo_documento"]), Convert.ToString(DadosTerminal["documento"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(14, '0'), Convert.ToString(DadosTerminal["CEI"]).Replace("-", "").Replace("/", "").Replace(".", "").PadLeft(12, '0'), Convert.ToString(DadosTerminal["razao_social"]), Convert.ToString(DadosTerminal["DescLoca"]), Recebe, Properties.Settings.Default.TimeOut * 1000);
 	                                }
 	                                
-	                                // In the terminal-tab path the reply bytes are checked without
-	                                // first testing intError. Recebe is allocated once per run and
-	                                // never cleared, so after a failed call these bytes may still
-	                                // hold an earlier terminal's answer.
-	                                if (Recebe[0] == 0x68 && Recebe[1] == 0x30)
+	                                // Recebe is allocated once per run and never cleared, so the
+	                                // reply bytes are read only after a call that got a reply.
+	                                if (intError > 0 && Recebe[0] == 0x68 && Recebe[1] == 0x30)
 	                                {
 	                                    if (Recebe[2] == 0x00)
 	                                    {
