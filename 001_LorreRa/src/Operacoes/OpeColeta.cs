@@ -976,7 +976,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                                     {
                                                                                         if (File.Exists(Settings.Default.localArqUnic))
                                                                                         {
-                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic + "tmp", "000" + contextBefore);
                                                                                             insert.juntaArquivo(Settings.Default.localArqUnic, ref ai, ref em, ref sa, ref af);
                                                                                             insert.logGravaTrailer(Settings.Default.localArqUnic, Convert.ToString(dtrAcesso["IP"]), ai, em, sa, af, 1);
                                                                                         }
