@@ -659,7 +659,7 @@ namespace LorreRa.Operacoes
                                                                     insert.gravaArquivo(Settings.Default.localArqUnic, "9999999" + "99" + string.Format("{0:000000000}{1:000000000}{2:000000000}{3:000000000}9", ai, af, sa, em));
                                                                 // The trailer log uses flag 0 for the final trailer,
                                                                 // against flag 1 when merging at the start.
-                                                                insert.logGravaTrailer(Convert.ToString(dtrAcesso["ParcialAFD"]), Convert.ToString(dtrAcesso["IP"]), ai, em, sa, af, 0);
+                                                                insert.logGravaTrailer(Settings.Default.flgArqUnic ? Settings.Default.localArqUnic : Convert.ToString(dtrAcesso["ParcialAFD"]), Convert.ToString(dtrAcesso["IP"]), ai, em, sa, af, 0);
                                                             }
                                                             if (!finaliza)
                                                                 AsyncWriteLine(Environment.NewLine + "Coleta interompida terminal: " + Convert.ToString(dtrAcesso["IP"]) + "!" + Environment.NewLine + Environment.NewLine);
