@@ -181,9 +181,10 @@ namespace LorreRa.Configuracoes
                 case 0:
                     // Deleting the old file first keeps lines from an earlier export out of it,
                     // since each row is written by its own gravaArquivo call.
-                    if (File.Exists("Export\\Geral-" + Serial + ".txt"))
+                    // Exists and Delete take "/": under Mono, MONO_IOMAP maps "\" only when a file is opened.
+                    if (File.Exists("Export/Geral-" + Serial + ".txt"))
                     {
-                        File.Delete("Export\\Geral-" + Serial + ".txt");
+                        File.Delete("Export/Geral-" + Serial + ".txt");
                     }
 
                     for (int i = 0; i < DBGridAFD.RowCount; i++)
@@ -199,9 +200,9 @@ namespace LorreRa.Configuracoes
                     break;
 
                 case 1:
-                    if (File.Exists("Export\\Empregador-" + Serial + ".txt"))
+                    if (File.Exists("Export/Empregador-" + Serial + ".txt"))
                     {
-                        File.Delete("Export\\Empregador-" + Serial + ".txt");
+                        File.Delete("Export/Empregador-" + Serial + ".txt");
                     }
 
                     for (int i = 0; i < DBGridEmpregador.RowCount; i++)
@@ -224,9 +225,9 @@ namespace LorreRa.Configuracoes
 
                 case 2:
                     Pesquisa bd = new Pesquisa();
-                    if (File.Exists("Export\\Ponto-" + Serial + ".txt"))
+                    if (File.Exists("Export/Ponto-" + Serial + ".txt"))
                     {
-                        File.Delete("Export\\Ponto-" + Serial + ".txt");
+                        File.Delete("Export/Ponto-" + Serial + ".txt");
                     }
 
                     for (int i = 0; i < DBGridPonto.RowCount; i++)
@@ -269,9 +270,9 @@ namespace LorreRa.Configuracoes
                     break;
 
                 case 3:
-                    if (File.Exists("Export\\Relogio-" + Serial + ".txt"))
+                    if (File.Exists("Export/Relogio-" + Serial + ".txt"))
                     {
-                        File.Delete("Export\\Relogio-" + Serial + ".txt");
+                        File.Delete("Export/Relogio-" + Serial + ".txt");
                     }
 
                     for (int i = 0; i < DBGridRTC.RowCount; i++)
@@ -291,9 +292,9 @@ namespace LorreRa.Configuracoes
                     break;
 
                 case 4:
-                    if (File.Exists("Export\\Empregado-" + Serial + ".txt"))
+                    if (File.Exists("Export/Empregado-" + Serial + ".txt"))
                     {
-                        File.Delete("Export\\Empregado-" + Serial + ".txt");
+                        File.Delete("Export/Empregado-" + Serial + ".txt");
                     }
 
                     for (int i = 0; i < DBGridEmpregado.RowCount; i++)
