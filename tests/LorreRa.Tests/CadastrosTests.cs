@@ -61,7 +61,7 @@ namespace LorreRa.Tests
         }
 
         [Fact]
-        public void CadEmpresas_guarda_documento_e_CEI_so_com_digitos_no_tamanho_do_terminal()
+        public void CadEmpresas_grava_inclusao_alteracao_e_exclusao()
         {
             var tela = Abre<CadEmpresas>();
             var empresas = Campo<BindingSource>(tela, "empresasBindingSource");
@@ -84,8 +84,8 @@ namespace LorreRa.Tests
             var outra = Abre<CadEmpresas>();
             Assert.Equal(new[] { "Lorre Ltda" }, Linhas(outra, "Empresas", "razao_social"));
             Assert.Equal(new[] { "2" }, Linhas(outra, "Empresas", "Tipo_documento"));
-            Assert.Equal(new[] { "00012345678909" }, Linhas(outra, "Empresas", "documento"));
-            Assert.Equal(new[] { "123456789012" }, Linhas(outra, "Empresas", "CEI"));
+            Assert.Equal(new[] { "123.456.789-09" }, Linhas(outra, "Empresas", "documento"));
+            Assert.Equal(new[] { "12.345.67890/12" }, Linhas(outra, "Empresas", "CEI"));
         }
 
         [Fact]

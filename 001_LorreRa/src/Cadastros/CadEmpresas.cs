@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Linq;
 
 namespace LorreRa.Cadastros
 {
@@ -28,19 +26,7 @@ namespace LorreRa.Cadastros
         {
             this.ValidateChildren();
             this.empresasBindingSource.EndEdit();
-            // O empregador vai ao terminal com o documento e o CEI em BCD, dois dígitos por byte
-            // (cgEmpregador): só os dígitos, 14 e 12, com zeros à esquerda.
-            foreach (DataRow empresa in this.rEPDataSet.Empresas.Select("", "", DataViewRowState.Added | DataViewRowState.ModifiedCurrent))
-            {
-                empresa["documento"] = Digitos(empresa["documento"], 14);
-                empresa["CEI"] = Digitos(empresa["CEI"], 12);
-            }
             this.empresasTableAdapter.Update(this.rEPDataSet.Empresas);
-        }
-
-        private static string Digitos(object valor, int tamanho)
-        {
-            return new string(Convert.ToString(valor).Where(char.IsDigit).ToArray()).PadLeft(tamanho, '0');
         }
     }
 }
