@@ -50,8 +50,7 @@ namespace LorreRa.Operacoes
         /// <summary>Quantas vezes o NSR já foi gravado para o terminal: 0 = registro novo.</summary>
         public int iBuscaNSR(string nsr, double codigoTerminal)
         {
-            var conexao = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
-            conexao.Open();
+            var conexao = new Pesquisa().connectaDB();
             var cmd = new OleDbCommand("SELECT COUNT(*) FROM Coletado WHERE NSR = ? AND IDTerminal = ?", conexao);
             cmd.Parameters.AddWithValue("?", nsr);
             cmd.Parameters.AddWithValue("?", codigoTerminal);
@@ -62,8 +61,7 @@ namespace LorreRa.Operacoes
 
         public void InsereColeta(string linha, string nsr, double codigoTerminal)
         {
-            var conexao = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
-            conexao.Open();
+            var conexao = new Pesquisa().connectaDB();
             var cmd = new OleDbCommand("INSERT INTO Coletado (Linha, NSR, IDTerminal) VALUES (?, ?, ?)", conexao);
             cmd.Parameters.AddWithValue("?", linha);
             cmd.Parameters.AddWithValue("?", nsr);
@@ -75,8 +73,7 @@ namespace LorreRa.Operacoes
         /// <summary>Se o terminal do IP é um REP Inmetro (a mesma consulta dos formulários).</summary>
         public bool RetornaTipoReP(string ip)
         {
-            var conexao = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
-            conexao.Open();
+            var conexao = new Pesquisa().connectaDB();
             var cmd = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", conexao);
             cmd.Parameters.AddWithValue("?", ip);
             var leitor = cmd.ExecuteReader(CommandBehavior.CloseConnection);
