@@ -148,7 +148,7 @@ namespace EllaLor
                                                 // A record is only counted, stored and appended when
                                                 // iBuscaNSR returns 0 for its nine-digit NSR, so a
                                                 // record that is received twice is written once.
-                                                if (insert.iBuscaNSR(Convert.ToString(str.Substring(0, 9)), Convert.ToInt32(retorno["codigo"])) == 0)
+                                                if (insert.iBuscaNSR(Convert.ToString(str.Substring(0, 9)), Convert.ToDouble(retorno["codigo"])) == 0)
                                                 {
                                                     // The char after the nine-digit NSR gives the record
                                                     // type; any type other than 2 to 5 is still stored

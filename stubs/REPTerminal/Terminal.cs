@@ -1,5 +1,5 @@
 // Stand-in for the REP time clock (a device): the state of one terminal and its answer to each
-// command of the LorreRa protocol (shared/reference/PROTOCOL.md), normal and INMETRO forms.
+// command of the LorreRa protocol, normal and INMETRO forms.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Issue 9: each job of the Biometria tab through its own screen, against the terminal stand-in
+// Each job of the Biometria tab through its own screen, against the terminal stand-in
 // (stubs/REPTerminal) started in process on 127.0.0.11 (normal, Bio OP) and 127.0.0.12 (INMETRO, VIRDI).
 using System;
 using System.Data;
@@ -57,7 +57,7 @@ namespace LorreRa.Tests
             Assert.Equal("000000009999", Ambiente.Campo<ListView>(tela, "listView1").Items.Cast<ListViewItem>().Single().SubItems[1].Text);
         }
 
-        /// <summary>GAPS S8: the Erros list was filled only from the worker thread, never when the screen opens.</summary>
+        /// <summary>The Erros list was filled only from the worker thread, never when the screen opens.</summary>
         [Fact]
         public void ErrosListadosAoAbrirEApagados()
         {

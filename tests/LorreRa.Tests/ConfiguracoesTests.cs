@@ -1,4 +1,4 @@
-// Issue 7, Configurações: each job of the tab through its own screen (Usuários, Configuração do Sistema,
+// Configurações: each job of the tab through its own screen (Usuários, Configuração do Sistema,
 // BackUp do Banco, Importar), then the rules the Usuários screen rests on.
 using System;
 using System.IO;
@@ -56,7 +56,7 @@ namespace LorreRa.Tests
             Assert.Equal("52998224725", login.UsuarioLogado.CPF);
         }
 
-        /// <summary>GAPS S3: the login check compared the login found with itself, and the CPF check reset it.</summary>
+        /// <summary>The login check compared the login found with itself, and the CPF check reset it.</summary>
         [Fact]
         public void Usuarios_recusa_CPF_invalido_e_CPF_ou_login_de_outro_usuario()
         {
@@ -158,7 +158,7 @@ namespace LorreRa.Tests
             }
         }
 
-        /// <summary>GAPS S9: the chosen group was read only after the worker had started.</summary>
+        /// <summary>The chosen group was read only after the worker had started.</summary>
         [Fact]
         public void Importar_grava_os_colaboradores_novos_no_grupo_escolhido_e_pula_o_PIS_ja_gravado()
         {

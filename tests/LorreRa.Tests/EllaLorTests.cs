@@ -1,6 +1,7 @@
-// Issue 6: EllaLor, the automatic collector, started as its program starts it (MainForm, whose Shown
+// EllaLor, the automatic collector, started as its program starts it (MainForm, whose Shown
 // runs Main.inializa with the TextBox and ends with Application.Exit, which ends this Application.Run),
 // against the terminal stand-in (stubs/REPTerminal) in process on 127.0.0.21 and 127.0.0.22.
+// The second terminal's number is above Int32.MaxValue, as Cadastros / Terminais allows.
 extern alias EllaLor;
 using System;
 using System.Collections.Generic;
@@ -29,7 +30,7 @@ namespace LorreRa.Tests
         public void ColetaCadaTerminalNoBancoENoAFDESoOsRegistrosNovosNaSegunda()
         {
             string afd1 = Path.Combine(ambiente.Pasta, "AFD1.txt"), afd2 = Path.Combine(ambiente.Pasta, "AFD2.txt");
-            ambiente.Executa("INSERT INTO terminal (codigo, IP, ParcialAFD) VALUES (1, '" + IP1 + "', '" + afd1 + "'), (2, '" + IP2 + "', '" + afd2 + "')");
+            ambiente.Executa("INSERT INTO terminal (codigo, IP, ParcialAFD) VALUES (1, '" + IP1 + "', '" + afd1 + "'), (4003400012346, '" + IP2 + "', '" + afd2 + "')");
             rep[IP1].Marca("12345678901");
             rep[IP1].Marca("10987654321");
             rep[IP2].Marca("11111111111");
@@ -37,17 +38,17 @@ namespace LorreRa.Tests
             Application.Run(new EllaLor::EllaLor.MainForm());
 
             ConfereColeta(1, afd1, rep[IP1].Registros);
-            ConfereColeta(2, afd2, rep[IP2].Registros);
+            ConfereColeta(4003400012346, afd2, rep[IP2].Registros);
 
             rep[IP1].Marca("12345678901");
             Application.Run(new EllaLor::EllaLor.MainForm());
 
             ConfereColeta(1, afd1, rep[IP1].Registros);
-            ConfereColeta(2, afd2, rep[IP2].Registros);
+            ConfereColeta(4003400012346, afd2, rep[IP2].Registros);
         }
 
         /// <summary>Coletado holds each record once; the AFD file is header, records, trailer (type 3 count).</summary>
-        void ConfereColeta(int codigo, string afd, List<string> registros)
+        void ConfereColeta(long codigo, string afd, List<string> registros)
         {
             Assert.Equal(registros, ambiente.Coluna("SELECT Linha FROM Coletado WHERE IDTerminal = " + codigo + " ORDER BY NSR", "Linha"));
             string[] linhas = File.ReadAllLines(afd);

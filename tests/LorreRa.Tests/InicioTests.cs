@@ -1,4 +1,4 @@
-// Issue 5: the program's start path (Program.Main -> login -> MainForm) and every visible ribbon button.
+// The program's start path (Program.Main -> login -> MainForm) and every visible ribbon button.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 8: each job of the Operações tab through its screen, against the terminal stand-in started in
+// Each job of the Operações tab through its screen, against the terminal stand-in started in
 // process on 127.0.0.31 (normal) and 127.0.0.32 (INMETRO, with the logged-in user's CPF); and the
 // employee load and delete of cgColaborador, normal and INMETRO.
 using System;
@@ -108,7 +108,7 @@ namespace LorreRa.Tests
             Envia(tela, "radioButtonEmpregador", "sThread");
             Terminal t1 = rep[IP1], t2 = rep[IP2];
             Assert.Equal(new object[] { (byte)1, "11222333000181", "123456789012", "Empresa Um Ltda", "Matriz" }, new object[] { t1.TipoDocumento, t1.Documento, t1.CEI, t1.RazaoSocial, t1.Local });
-            // S10: the CPF, 11 digits, reaches the terminal whole (padded to 14).
+            // The CPF, 11 digits, reaches the terminal whole (padded to 14).
             Assert.Equal(new object[] { (byte)2, "00052998224725", "000000000000", "Joao da Silva", "Filial" }, new object[] { t2.TipoDocumento, t2.Documento, t2.CEI, t2.RazaoSocial, t2.Local });
         }
 
@@ -122,7 +122,7 @@ namespace LorreRa.Tests
                 Aba(tela, 1);
                 Marca(tela, "terminal");
                 Envia(tela, "radioButtonEmpregador", "sThread");
-                // S11: the reply left by 127.0.0.31 is not taken for 127.0.0.32's.
+                // The reply left by 127.0.0.31 is not taken for 127.0.0.32's.
                 Assert.Contains("Sucesso na Carga de Empregador no Terminal: 127.0.0.31", Texto(tela, "tBRespostax"));
                 Assert.Contains("Erro na comunicação - Carga de Empregador no Terminal: 127.0.0.32", Texto(tela, "tBRespostax"));
             }
@@ -207,7 +207,7 @@ namespace LorreRa.Tests
                 Settings.Default.flgArqUnic = false;
                 Settings.Default.localArqUnic = "";
             }
-            // S5: one header on top, then every record once, one trailer.
+            // One header on top, then every record once, one trailer.
             List<string> r1 = rep[IP1].Registros, r2 = rep[IP2].Registros;
             AFD(Arquivo("Unico.txt"), new List<string> { r1[0], r1[1], r2[0], r1[2] }, "000000000000000004000000000000000000");
         }

@@ -1,4 +1,4 @@
-// Issue 3: the time-clock (REP) commands, through LorreRa's own client classes, against the terminal
+// The time-clock (REP) commands, through LorreRa's own client classes, against the terminal
 // stand-in (stubs/REPTerminal) started in process on 127.0.0.1 and 127.0.0.2.
 using System;
 using System.Collections.Generic;

@@ -98,6 +98,7 @@ namespace LorreRa.Operacoes
             {
                 tBResposta.Clear();
                 // A Thread cannot be started twice, so each run gets a new one.
+                finaliza = true;
                 sThread = new Thread(oudbtEnviar_Click);
                 sThread.Start();                            
                 btEnviar.Text = "Parar";
@@ -106,7 +107,6 @@ namespace LorreRa.Operacoes
                 radioButtonTotal.Enabled = false;
                 mTxFim.Enabled = false;
                 mTxInicio.Enabled = false;
-                finaliza = true;
             }
             else
             {
