@@ -376,22 +376,24 @@ namespace LorreRa
         {
             string strPassword = "";
 
-            OleDbConnection ConexaoMODELO = new OleDbConnection(
-            "Provider=Microsoft.Jet.OLEDB.4.0;" +
-            "Data Source=|DataDirectory|\\REP.mdb;"
-            + "Persist Security Info=True;Jet OLEDB:Database Password=<DB_PASSWORD>");
+            OleDbConnection ConexaoMODELO = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
             ConexaoMODELO.Open();
+            try
+            {
+                // The id passes through Convert.ToInt32 before it is joined into the SQL, so only an
+                // integer's text ends up in the query.
+                OleDbCommand cmd = new OleDbCommand("Select * from `Usuarios` WHERE " +
+                            "ID_Usuario = " + Convert.ToInt32(this.idUsuario), ConexaoMODELO);
 
-            // The id passes through Convert.ToInt32 before it is joined into the SQL, so only an
-            // integer's text ends up in the query.
-            OleDbCommand cmd = new OleDbCommand("Select * from `Usuarios` WHERE " +
-                        "ID_Usuario = " + Convert.ToInt32(this.idUsuario), ConexaoMODELO);
 
-
-            OleDbDataReader dr = cmd.ExecuteReader();
-            dr.Read();
-            strPassword = Convert.ToString(dr[campo]);
-            ConexaoMODELO.Close();
+                OleDbDataReader dr = cmd.ExecuteReader();
+                dr.Read();
+                strPassword = Convert.ToString(dr[campo]);
+            }
+            finally
+            {
+                ConexaoMODELO.Close();
+            }
             return strPassword;
         }
 

@@ -17,6 +17,8 @@ namespace LorreRa
         }
 
         static Usuario objUsuarioLogado;
+        // Guardado enquanto a tela de login existir, para o Mutex de instância única não ser coletado.
+        System.Threading.Mutex mutex;
 
         public static Usuario UsuarioLogado
         {
@@ -133,7 +135,7 @@ namespace LorreRa
 
             int testa = 0;
             //Sring de Conexão com o banco de dados
-            string conexão = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+            string conexão = Properties.Settings.Default.REPConnectionString;
             //Passa a string de conexão para o objeto de conexão OleDbConnection
             OleDbConnection sqlConn = new OleDbConnection(conexão);
 
@@ -146,11 +148,11 @@ namespace LorreRa
             }
             catch (Exception ex)
             {
-                MessageBox.Show(conexão);
                 //Trata o erro e mata a aplicação
                 MessageBox.Show("E001 - Erro na conexão com o banco de dados!" + ex.Message);
 
                 Application.Exit();
+                return;
             }
 
             //FAZ O LOGIN
@@ -264,7 +266,7 @@ namespace LorreRa
             lbVersao.Text = "LorreRa " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             //testa se pode ser carregado mais que uma vez
             bool bAlreadyRunning;
-            System.Threading.Mutex mutex = new System.Threading.Mutex(true, "LorreRa", out bAlreadyRunning);
+            mutex = new System.Threading.Mutex(true, "LorreRa", out bAlreadyRunning);
             if (!bAlreadyRunning)
             {
                 MessageBox.Show("O Software LorreRa já esta sendo executado!");

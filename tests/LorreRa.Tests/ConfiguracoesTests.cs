@@ -141,6 +141,9 @@ namespace LorreRa.Tests
                 Assert.Equal(3, Campo<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(bkup, "DBGridAFD").RowCount);
                 Assert.Equal(1, Campo<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(bkup, "DBGridEmpregador").RowCount);
                 ((TabControl)Campo<C1.Win.C1Command.C1DockingTab>(bkup, "c1DockingTab1")).SelectedIndex = 2;
+                // XLS and PDF first: the Export folder does not exist yet.
+                Ambiente.Clica(bkup, "c1Button1_Click");
+                Ambiente.Clica(bkup, "c1Button2_Click");
                 Ambiente.Clica(bkup, "btEnviar_Click");
                 terminais.Position = 1;
                 Assert.Equal(1, Campo<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(bkup, "DBGridPonto").RowCount);
@@ -151,6 +154,7 @@ namespace LorreRa.Tests
                     File.ReadAllLines(Path.Combine("Export", "Ponto-101.txt")));
                 Assert.True(new FileInfo(Path.Combine("Export", "Ponto-202.xls")).Length > 0);
                 Assert.True(new FileInfo(Path.Combine("Export", "Ponto-202.pdf")).Length > 0);
+                Assert.True(File.Exists(Path.Combine("Export", "Ponto-101.xls")) && File.Exists(Path.Combine("Export", "Ponto-101.pdf")));
             }
             finally
             {
@@ -177,6 +181,12 @@ namespace LorreRa.Tests
 
             Assert.Equal(new[] { "000000000007 1", "000000001002 2", "000000001003 2" },
                 ambiente.Coluna("SELECT Matricula || ' ' || IDGRUPO AS M FROM Colaboradores ORDER BY Matricula", "M"));
+
+            // A file that is not there: a message, and the screen is ready again.
+            File.Delete(arquivo);
+            Ambiente.Clica(tela, "c1Button1_Click");
+            ambiente.Espera(() => carregar.Text == "Carregar...");
+            Assert.Contains(ambiente.Mensagens, m => m.StartsWith("Erro ao importar o arquivo!"));
         }
     }
 }

@@ -14,27 +14,28 @@ namespace LorreRa.Tests
     {
         private readonly Ambiente ambiente = new Ambiente();
         private Thread programa;
+        private login entrada;
 
         public void Dispose()
         {
             if (programa != null)
                 ambiente.Espera(() => !programa.IsAlive);
+            // The login screen holds the single-instance Mutex for as long as the program runs; the next test starts another.
+            if (entrada != null)
+                Ambiente.Campo<Mutex>(entrada, "mutex").Close();
             ambiente.Dispose();
         }
 
         /// <summary>Runs Program.Main on its own UI thread and returns its login window.</summary>
         private login Inicia()
         {
-            // The login screen's single-instance Mutex of an earlier test is let go with its finalizer.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
             MethodInfo main = typeof(login).Assembly.GetType("LorreRa.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
             programa = new Thread(() => main.Invoke(null, null));
             programa.SetApartmentState(ApartmentState.STA);
             programa.Start();
             login tela = null;
             ambiente.Espera(() => (tela = Application.OpenForms.OfType<login>().FirstOrDefault()) != null && tela.IsHandleCreated);
-            return tela;
+            return entrada = tela;
         }
 
         private static void Loga(login tela, string senha)

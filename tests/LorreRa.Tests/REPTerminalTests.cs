@@ -258,6 +258,18 @@ namespace LorreRa.Tests
             Assert.Equal(new[] { "000000000001" }, rep[IP2].Templates.Keys);
         }
 
+        /// <summary>A send to an address where no terminal answers fails; a link is let go without error.</summary>
+        [Fact]
+        public void EnvioSemTerminalFalhaEDesconexaoSemErro()
+        {
+            var sock = new SocketPG();
+            Assert.Equal(-1, sock.Conecta("127.0.0.3"));
+            Assert.Equal(-1, sock.EnviaTcp(new byte[] { (byte)'d' }, 1));
+
+            Assert.Equal(0, sock.Conecta(IP1));
+            Assert.Equal(0, sock.Disconecta());
+        }
+
         /// <summary>The clock as OpeStatus shows it ("hh:mm:ss dd/MM/yy" from the BCD reply).</summary>
         static DateTime LeRelogio(string ip)
         {

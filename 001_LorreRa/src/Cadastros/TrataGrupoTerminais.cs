@@ -21,7 +21,7 @@ namespace LorreRa.Cadastros
             var SQL = "DELETE FROM GrupoTerminal Where IDGrupo = ? and IDTerminal = ?";
             try
             {
-                const string str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+                string str = Properties.Settings.Default.REPConnectionString;
 
                 var oleDbConnection = new OleDbConnection(str);
                 oleDbConnection.Open();
@@ -33,6 +33,7 @@ namespace LorreRa.Cadastros
                 OleDbDataReader dr;
                 dr = cmd.ExecuteReader();
                 dr.Close();
+                oleDbConnection.Close();
                 return 1;
             }
             catch
@@ -49,10 +50,11 @@ namespace LorreRa.Cadastros
         {
             
             var SQL = "INSERT INTO GrupoTerminal (IDGrupo, IDTerminal) Values(?,?)";
+            OleDbConnection oleDbConnection = null;
             try
             {
-                const string str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
-                var oleDbConnection = new OleDbConnection(str);
+                string str = Properties.Settings.Default.REPConnectionString;
+                oleDbConnection = new OleDbConnection(str);
                 oleDbConnection.Open();
                 var cmd = new OleDbCommand(SQL, oleDbConnection);
                 cmd.Parameters.AddWithValue("?", idG);
@@ -74,6 +76,7 @@ namespace LorreRa.Cadastros
             }
             catch
             {
+                if (oleDbConnection != null) oleDbConnection.Close();
                 return 0;
             }
         }
@@ -89,7 +92,7 @@ namespace LorreRa.Cadastros
             try
             {
                 int retorno;
-                const string str = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=YOUR_DB_PASSWORD";
+                string str = Properties.Settings.Default.REPConnectionString;
 
                 OleDbConnection oleDbConnection;
                 oleDbConnection = new OleDbConnection(str);
@@ -101,6 +104,7 @@ namespace LorreRa.Cadastros
                 dr = cmd.ExecuteReader();
                 retorno = dr.HasRows ? 1 : 0;
                 dr.Close();
+                oleDbConnection.Close();
                 return retorno;
             }
             catch

@@ -43,11 +43,12 @@ namespace LorreRa.ClassesPublicas
         }
 
         /// <summary>
-        /// Always creates a new socket, replacing the previous one without closing it. IP_REP must
-        /// be set beforehand by Conecta.
+        /// Always creates a new socket, closing the previous one first. IP_REP must be set
+        /// beforehand by Conecta.
         /// </summary>
         private System.Net.Sockets.Socket ConectaSocket()
         {
+            if (m_socWorker != null) m_socWorker.Close();
             m_socWorker = new System.Net.Sockets.Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.IP);
             // DontLinger makes Close return at once instead of waiting to flush unsent data.
             m_socWorker.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontLinger, true);
@@ -172,8 +173,8 @@ namespace LorreRa.ClassesPublicas
                 {
                     if (m_socWorker.Connected)
                     {
-                        m_socWorker.Disconnect(false);
                         m_socWorker.Shutdown(SocketShutdown.Both);
+                        m_socWorker.Disconnect(false);
                         m_socWorker.Close();
                         m_socWorker.Dispose();
                     }
@@ -237,6 +238,7 @@ namespace LorreRa.ClassesPublicas
                 catch
                 {
                     LogLORRERA.GravarLog("Falha ao enviar colaboradores para o IP: " + this.IP_REP);
+                    return -1;
                 }
 
                 return 0;

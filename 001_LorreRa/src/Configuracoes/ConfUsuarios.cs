@@ -68,7 +68,7 @@ namespace LorreRa.Configuracoes
         public static bool verificaEsisteUsuario(string Cpf, string usuario)
         {
             Pesquisa Pesq = new Pesquisa();
-            string strconecta = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=|DataDirectory|\\REP.mdb; Persist Security Info=True; Jet OLEDB:Database Password=DB_PASSWORD";
+            string strconecta = Properties.Settings.Default.REPConnectionString;
             OleDbConnection conexao = new OleDbConnection(strconecta);
             conexao.Open();
             string sSql = "";
@@ -76,7 +76,7 @@ namespace LorreRa.Configuracoes
 
             if (!usuario.Equals(""))
             {
-                sSql = String.Format("select login, cpf from usuarios where login  ='" + usuario.Replace("'", "''") + "'");
+                sSql = String.Format("select login, cpf from usuarios where login  ='{0}'", usuario.Replace("'", "''"));
 
                 OleDbDataReader VERIFICA = Pesq.busca(sSql);
                 VERIFICA.Read();
@@ -91,10 +91,11 @@ namespace LorreRa.Configuracoes
                         check = false;
                     }
                 }
+                VERIFICA.Close();
             }
             if (!Cpf.Equals(""))
             {
-                sSql = String.Format("select usuarios.login, usuarios.cpf from usuarios where usuarios.cpf  ='" + Cpf.Replace("'", "''") + "'");
+                sSql = String.Format("select usuarios.login, usuarios.cpf from usuarios where usuarios.cpf  ='{0}'", Cpf.Replace("'", "''"));
 
                 OleDbDataReader VERIFICA2 = Pesq.busca(sSql);
 
@@ -106,7 +107,9 @@ namespace LorreRa.Configuracoes
                         check = true;
                     }
                 }
+                VERIFICA2.Close();
             }            
+            conexao.Close();
             return check;
         }
         private void usuariosBindingNavigatorSaveItem_Click(object sender, EventArgs e)

@@ -63,8 +63,8 @@ namespace LorreRa.Configuracoes
                 comboBox1.Enabled = true;
                 if (sThread.IsAlive)
                 {
-                    r.DiscardBufferedData();
-                    fs.Close();
+                    if (r != null) r.DiscardBufferedData();
+                    if (fs != null) fs.Close();
                     sThread.Abort();
                 }
             }
@@ -75,10 +75,6 @@ namespace LorreRa.Configuracoes
             string linha;
             int coluna;
             int contaInclusao = 0;
-            fs = File.Open(totalAFDTextBox.Text, FileMode.Open, FileAccess.Read, FileShare.None);
-            r = new StreamReader(fs);
-            r.BaseStream.Position = 0;
-            r.DiscardBufferedData();
 
             Pesquisa p = new Pesquisa();
 
@@ -86,6 +82,10 @@ namespace LorreRa.Configuracoes
             OleDbConnection conectado = p.connectaDB();
             try
             {
+                fs = File.Open(totalAFDTextBox.Text, FileMode.Open, FileAccess.Read, FileShare.None);
+                r = new StreamReader(fs);
+                r.BaseStream.Position = 0;
+                r.DiscardBufferedData();
                 while ((linha = r.ReadLine()) != null)
                 {
                     long len = 0;
@@ -100,6 +100,7 @@ namespace LorreRa.Configuracoes
 
                     if (resposta.HasRows == false)
                     { 
+                        resposta.Close();
                         string nome = linha.Substring(24, linha.Length - 24).Replace("'", "''");
                         if (SelectValue > 0) {
                             resposta = p.buscaSemConexao(string.Format("INSERT INTO Colaboradores (Matricula, PIS, Nome, IDGRUPO) values('{0}','{1}','{2}',{3})",
@@ -119,13 +120,16 @@ namespace LorreRa.Configuracoes
             {
                 MessageBox.Show("Erro ao importar o arquivo! " + ex.Message);
             }
+            finally
+            {
+                conectado.Close(); // fecha o banco de dados, também quando Parar aborta a thread
+            }
 
             SetControlPropertyValue(c1Button1, "Text", "Carregar...");
             SetControlPropertyValue(totalAFDTextBox, "Enabled", true);
             SetControlPropertyValue(btBuscarTotal, "Enabled", true);
             SetControlPropertyValue(comboBox1, "Enabled", true);
-            conectado.Close(); // fecha o banco de dados
-            fs.Close();
+            if (fs != null) fs.Close();
             sThread.Abort();
         }
         
@@ -160,7 +164,7 @@ namespace LorreRa.Configuracoes
         {
             if (sThread.IsAlive)
             {
-                fs.Close();
+                if (fs != null) fs.Close();
                 sThread.Abort();
             }
         }

@@ -83,6 +83,7 @@ namespace LorreRa.Configuracoes
             // different terminals do not overwrite each other. The paths are relative to the
             // process working directory.
             String Serial = Convert.ToString(DBGridTerminais.Columns[0].CellValue(DBGridTerminais.Row));
+            Directory.CreateDirectory("Export");
 
             // The tab order is Geral, Empregador, Ponto, Relógio, Empregado. Adding or moving a
             // tab means updating these cases.
@@ -119,6 +120,7 @@ namespace LorreRa.Configuracoes
         private void c1Button1_Click(object sender, EventArgs e)
         {
             String Serial = Convert.ToString(DBGridTerminais.Columns[0].CellValue(DBGridTerminais.Row));
+            Directory.CreateDirectory("Export");
 
             // The tab indexes map to the same grids and file prefixes as the PDF export.
             switch (c1DockingTab1.SelectedIndex)
