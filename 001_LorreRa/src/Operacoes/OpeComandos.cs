@@ -60,7 +60,7 @@ namespace LorreRa.Operacoes
 
         public bool RetornaTipoReP(string campo)
         {
-            var Banco = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=DB_PASSWORD");
+            var Banco = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
             Banco.Open();
 
             OleDbCommand OleDBCmd = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", Banco);
