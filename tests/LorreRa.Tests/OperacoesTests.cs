@@ -327,6 +327,17 @@ namespace LorreRa.Tests
             Assert.Empty(rep[IP2].Funcionarios);
         }
 
+        [Fact]
+        public void ColaboradoresDeDoisTerminaisInmetroVaoCadaUmParaOSeu()
+        {
+            amb.Executa("UPDATE terminal SET RepImetro = 1 WHERE codigo = 1001");
+            var tela = Abre<OpeCargaColab>();
+            Marca(tela, "Grupos");
+            Envia(tela, "radioButtonCarregar", "sThread");
+            Assert.Equal(new[] { "000000004521", "000000004522" }, rep[IP1].Funcionarios.Keys.OrderBy(m => m));
+            Assert.Equal(new[] { "000000007001", "000000007002" }, rep[IP2].Funcionarios.Keys.OrderBy(m => m));
+        }
+
         string Arquivo(string nome)
         {
             return Path.Combine(amb.Pasta, nome);

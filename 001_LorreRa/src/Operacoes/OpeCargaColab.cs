@@ -203,9 +203,9 @@ namespace LorreRa.Operacoes
         OleDbDataReader resposta = oleDbDataReader;
         processarColaboradores(resposta);
 
-        // A single Inmetro terminal never sees a change of IP after its first row, so its buffered
-        // list is sent here after the loop.
-        if (rowCount == 1 && radioButtonCarregar.Checked)
+        // The last Inmetro terminal never sees a change of IP after its rows, so its buffered list
+        // is sent here after the loop.
+        if (rowCount > 0 && radioButtonCarregar.Checked)
         {
           finalizarCargaInmetro();
         }
@@ -268,9 +268,9 @@ namespace LorreRa.Operacoes
           OleDbDataReader resposta = oleDbDataReader;
           processarColaboradores(resposta);
 
-          // Same as in cargaPorGrupo: with only one Inmetro terminal the buffered list is sent
-          // after the loop.
-          if (rowCount == 1 && radioButtonCarregar.Checked)
+          // Same as in cargaPorGrupo: the last Inmetro terminal's buffered list is sent after the
+          // loop.
+          if (rowCount > 0 && radioButtonCarregar.Checked)
           {
               finalizarCargaInmetro();
           }
@@ -616,8 +616,10 @@ namespace LorreRa.Operacoes
           if (IPAtual != "000.000.000.000")
           {
             // This sends the collected employee list to the previous terminal (for the Inmetro
-            // kind) before IPAtual moves on, so the order of these two steps matters.
+            // kind) before IPAtual moves on, so the order of these two steps matters. The list is
+            // then emptied, so that it does not go to the next terminal too.
             finalizarCargaInmetro();
+            empregadoList.Clear();
             IPAtual = Convert.ToString(resposta["IP"]);
             isInMetro = isRepInMetro(IPAtual);
             if (isInMetro && radioButtonCarregar.Checked)
@@ -633,7 +635,7 @@ namespace LorreRa.Operacoes
                   if (isInMetro)
                   {
                     // rowCount counts the Inmetro terminals reached; a failed connection takes
-                    // back the increment so the callers' "rowCount == 1" check still reflects the
+                    // back the increment so the callers' "rowCount > 0" check still reflects the
                     // open batch.
                     rowCount--;
                   }
