@@ -328,6 +328,19 @@ namespace LorreRa.Tests
         }
 
         [Fact]
+        public void OperacaoDaCargaDeColaboradoresNaoMudaDuranteOEnvio()
+        {
+            var tela = Abre<OpeCargaColab>();
+            Marca(tela, "Grupos");
+            Ambiente.Clica(tela, "btEnviar_Click");
+            bool durante = Ambiente.Campo<RadioButton>(tela, "radioButtonDeletar").Enabled;
+            amb.Espera(() => !Ambiente.Campo<Thread>(tela, "sThread").IsAlive);
+            Application.DoEvents();
+            Assert.False(durante);
+            Assert.True(Ambiente.Campo<RadioButton>(tela, "radioButtonDeletar").Enabled);
+        }
+
+        [Fact]
         public void ColaboradoresDeDoisTerminaisInmetroVaoCadaUmParaOSeu()
         {
             amb.Executa("UPDATE terminal SET RepImetro = 1 WHERE codigo = 1001");

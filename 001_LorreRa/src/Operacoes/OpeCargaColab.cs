@@ -122,14 +122,14 @@ namespace LorreRa.Operacoes
         sThread = new Thread(ThreadbtEnviar_Click);
         sThread.Start();
         btEnviar.Text = "Parar";
-        radioButtonCarregar.Enabled = true;
-        radioButtonDeletar.Enabled = true;
+        radioButtonCarregar.Enabled = false;
+        radioButtonDeletar.Enabled = false;
       }
       else
       {
         btEnviar.Text = "Enviar";
-        radioButtonCarregar.Enabled = false;
-        radioButtonDeletar.Enabled = false;
+        radioButtonCarregar.Enabled = true;
+        radioButtonDeletar.Enabled = true;
         if (sThread.IsAlive)
         {
           sThread.Abort();
