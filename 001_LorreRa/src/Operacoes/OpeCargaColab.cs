@@ -145,13 +145,19 @@ namespace LorreRa.Operacoes
     {
       OleDbConnection oleDbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=DB_PASSWORD");
       oleDbConnection.Open();
-      OleDbCommand oleDbCommand = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", oleDbConnection);
-      oleDbCommand.Parameters.AddWithValue("@ip", campo ?? string.Empty);
-      OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-      oleDbDataReader.Read();
-      bool result = Convert.ToBoolean(oleDbDataReader[0]);
-      oleDbConnection.Close();
-      return result;
+      try
+      {
+        OleDbCommand oleDbCommand = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", oleDbConnection);
+        oleDbCommand.Parameters.AddWithValue("@ip", campo ?? string.Empty);
+        OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
+        oleDbDataReader.Read();
+        bool result = Convert.ToBoolean(oleDbDataReader[0]);
+        return result;
+      }
+      finally
+      {
+        oleDbConnection.Close();
+      }
     }
 
     private void cargaPorGrupo()
@@ -229,6 +235,7 @@ namespace LorreRa.Operacoes
         {
           sock.Disconecta();
         }
+        oleDbConnection.Close();
         if (!(ex2 is ThreadAbortException))
         {
           AsyncWriteLine("Error: " + ex2.Message + " Para o IP: " + IPAtual + "\r\n - " + ex2.Message);
@@ -301,7 +308,12 @@ namespace LorreRa.Operacoes
       }
       catch (Exception ex)
       {
-        if (!(ex is ThreadAbortException) && login.UsuarioLogado.CPF != "")
+        if (sock != null)
+        {
+          sock.Disconecta();
+        }
+        oleDbConnection.Close();
+        if (!(ex is ThreadAbortException))
         {
           AsyncWriteLine("Error: " + ex.Message + " Para o IP: " + IPAtual + "\r\n - " + ex.Message);
         }
@@ -329,6 +341,10 @@ namespace LorreRa.Operacoes
               AsyncWriteLine("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários: " + login.UsuarioLogado.Nome + "\r\n");
               break;
             }
+            if (sock != null)
+            {
+              sock.Disconecta();
+            }
             sock = new SocketPG();
             int num = cgColab.conectaCargaColaborador(sock, text);
                     // A failed connection is logged and the loop goes on to the next selected
@@ -355,11 +371,11 @@ namespace LorreRa.Operacoes
               {
                 // Total deletion is sent as command 51 with Matricula and PIS all zeros and an
                 // empty name.
-                num = cgColab.setColaborador(sock, text, 51, $"{"0":000000000000}", $"{"0":000000000000}", "", response, Settings.Default.TimeOut * 1000);
+                num = cgColab.setColaborador(sock, text, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000);
               }
               else
               {
-                num = cgColab.setColaborador_inmetro(sock, text, 51, $"{"0":000000000000}", $"{"0":000000000000}", "", response, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
+                num = cgColab.setColaborador_inmetro(sock, text, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
               }
               if (num <= 0)
               {
@@ -456,7 +472,7 @@ namespace LorreRa.Operacoes
     /// <summary>
     /// Thread body chosen by the selected tab: 0 groups, 1 employees, anything else terminals. The
     /// finally block resets the button and radio buttons from the worker thread through
-    /// SetControlPropertyValue.
+    /// SetControlPropertyValue, unless a newer run has replaced this worker.
     /// </summary>
     private void ThreadbtEnviar_Click()
     {
@@ -485,12 +501,17 @@ namespace LorreRa.Operacoes
       }
       finally
       {
-        SetControlPropertyValue(btEnviar, "Text", "Enviar");
-        SetControlPropertyValue(radioButtonCarregar, "Enabled", true);
-        SetControlPropertyValue(radioButtonDeletar, "Enabled", true);
-        // Aborting the current thread here raises ThreadAbortException after the controls have
-        // been reset.
-        sThread.Abort();
+        // A worker that a newer run has already replaced in sThread leaves the controls and the
+        // new worker alone.
+        if (sThread == Thread.CurrentThread)
+        {
+          SetControlPropertyValue(btEnviar, "Text", "Enviar");
+          SetControlPropertyValue(radioButtonCarregar, "Enabled", true);
+          SetControlPropertyValue(radioButtonDeletar, "Enabled", true);
+          // Aborting the current thread here raises ThreadAbortException after the controls have
+          // been reset.
+          sThread.Abort();
+        }
       }
     }
 
