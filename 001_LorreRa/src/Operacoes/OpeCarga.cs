@@ -71,18 +71,23 @@ namespace LorreRa.Operacoes
 
             conn.Open();
 
-            OleDbCommand com = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", conn);
-            com.Parameters.AddWithValue("?", campo);
+            try
+            {
+                OleDbCommand com = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", conn);
+                com.Parameters.AddWithValue("?", campo);
 
-            OleDbDataReader rd = com.ExecuteReader();
+                OleDbDataReader rd = com.ExecuteReader();
 
-            rd.Read();
+                rd.Read();
 
-            bool str = Convert.ToBoolean(rd[0]);
+                bool str = Convert.ToBoolean(rd[0]);
 
-            conn.Close();
-
-            return str;
+                return str;
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         public string RetornaVlrUsuario(int campo)
@@ -181,9 +186,8 @@ namespace LorreRa.Operacoes
         /// <summary>
         /// Runs on the worker thread started by btEnviar_Click. It reads grid cells and radio
         /// button states directly, and writes to the log only through AsyncWriteLine and to button
-        /// state through SetControlPropertyValue. Any exception is swallowed by the empty catch, so
-        /// a failing terminal or query ends the whole batch silently; only the log shows how far it
-        /// got.
+        /// state through SetControlPropertyValue. Any exception ends the whole batch; the catch writes
+        /// its message to the log box.
         /// </summary>
         private void ThreadbtEnviar_Click()
         {
@@ -404,7 +408,9 @@ namespace LorreRa.Operacoes
                                         }
                                     }
                                 }
+                                DadosTerminal.Close();
                             }
+                            DadoPonto.Close();
                         }
                     }
                 }
@@ -507,6 +513,8 @@ namespace LorreRa.Operacoes
 	                                {
 	                                    AsyncWriteLine("Erro na comunicação - Carga de Empregador no Terminal: " + Convert.ToString(DadosTerminal["IP"]) + "\r\n\r\n");
 	                                }
+	                                if (sock != null)
+	                                    intError = sock.Disconecta();
 	                            }
 	                            else if (radioButtonFirmware.Checked == true && pathOK == true)
 	                            {
@@ -566,23 +574,33 @@ namespace LorreRa.Operacoes
 	                                }
 	                            }
 	                        }
+	                        DadosTerminal.Close();
 	                    }
 	                }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                if (!(ex is ThreadAbortException))
+                    AsyncWriteLine("Erro: " + ex.Message + "\r\n\r\n");
             }
             finally 
             { 
                 // Runs on every exit path, including a normal finish, an early Abort and a
-                // swallowed exception, so the button always returns to "Enviar" and the mode
-                // radios are re-enabled. The closing Abort is raised on the worker itself.
-                SetControlPropertyValue(btEnviar, "Text", "Enviar");
-                SetControlPropertyValue(radioButtonData, "Enabled", true);
-                SetControlPropertyValue(radioButtonEmpregador, "Enabled", true);
-                SetControlPropertyValue(radioButtonFirmware, "Enabled", true);
-                sThread.Abort();
+                // reported exception, so the socket is closed, the button returns to "Enviar" and
+                // the mode radios are re-enabled. The closing Abort is raised on the worker itself.
+                // A worker that a newer send has already replaced in sThread leaves all of this
+                // to the new one.
+                if (sThread == Thread.CurrentThread)
+                {
+                    if (sock != null)
+                        sock.Disconecta();
+                    SetControlPropertyValue(btEnviar, "Text", "Enviar");
+                    SetControlPropertyValue(radioButtonData, "Enabled", true);
+                    SetControlPropertyValue(radioButtonEmpregador, "Enabled", true);
+                    SetControlPropertyValue(radioButtonFirmware, "Enabled", true);
+                    sThread.Abort();
+                }
             }
         }
 
