@@ -122,14 +122,14 @@ namespace LorreRa.Operacoes
         sThread = new Thread(ThreadbtEnviar_Click);
         sThread.Start();
         btEnviar.Text = "Parar";
-        radioButtonCarregar.Enabled = true;
-        radioButtonDeletar.Enabled = true;
+        radioButtonCarregar.Enabled = false;
+        radioButtonDeletar.Enabled = false;
       }
       else
       {
         btEnviar.Text = "Enviar";
-        radioButtonCarregar.Enabled = false;
-        radioButtonDeletar.Enabled = false;
+        radioButtonCarregar.Enabled = true;
+        radioButtonDeletar.Enabled = true;
         if (sThread.IsAlive)
         {
           sThread.Abort();
@@ -145,13 +145,19 @@ namespace LorreRa.Operacoes
     {
       OleDbConnection oleDbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=DB_PASSWORD");
       oleDbConnection.Open();
-      OleDbCommand oleDbCommand = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", oleDbConnection);
-      oleDbCommand.Parameters.AddWithValue("@ip", campo ?? string.Empty);
-      OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
-      oleDbDataReader.Read();
-      bool result = Convert.ToBoolean(oleDbDataReader[0]);
-      oleDbConnection.Close();
-      return result;
+      try
+      {
+        OleDbCommand oleDbCommand = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", oleDbConnection);
+        oleDbCommand.Parameters.AddWithValue("@ip", campo ?? string.Empty);
+        OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
+        oleDbDataReader.Read();
+        bool result = Convert.ToBoolean(oleDbDataReader[0]);
+        return result;
+      }
+      finally
+      {
+        oleDbConnection.Close();
+      }
     }
 
     private void cargaPorGrupo()
@@ -203,9 +209,9 @@ namespace LorreRa.Operacoes
         OleDbDataReader resposta = oleDbDataReader;
         processarColaboradores(resposta);
 
-        // A single Inmetro terminal never sees a change of IP after its first row, so its buffered
-        // list is sent here after the loop.
-        if (rowCount == 1 && radioButtonCarregar.Checked)
+        // The last Inmetro terminal never sees a change of IP after its rows, so its buffered list
+        // is sent here after the loop.
+        if (rowCount > 0 && radioButtonCarregar.Checked)
         {
           finalizarCargaInmetro();
         }
@@ -229,6 +235,7 @@ namespace LorreRa.Operacoes
         {
           sock.Disconecta();
         }
+        oleDbConnection.Close();
         if (!(ex2 is ThreadAbortException))
         {
           AsyncWriteLine("Error: " + ex2.Message + " Para o IP: " + IPAtual + "\r\n - " + ex2.Message);
@@ -268,9 +275,9 @@ namespace LorreRa.Operacoes
           OleDbDataReader resposta = oleDbDataReader;
           processarColaboradores(resposta);
 
-          // Same as in cargaPorGrupo: with only one Inmetro terminal the buffered list is sent
-          // after the loop.
-          if (rowCount == 1 && radioButtonCarregar.Checked)
+          // Same as in cargaPorGrupo: the last Inmetro terminal's buffered list is sent after the
+          // loop.
+          if (rowCount > 0 && radioButtonCarregar.Checked)
           {
               finalizarCargaInmetro();
           }
@@ -301,7 +308,12 @@ namespace LorreRa.Operacoes
       }
       catch (Exception ex)
       {
-        if (!(ex is ThreadAbortException) && login.UsuarioLogado.CPF != "")
+        if (sock != null)
+        {
+          sock.Disconecta();
+        }
+        oleDbConnection.Close();
+        if (!(ex is ThreadAbortException))
         {
           AsyncWriteLine("Error: " + ex.Message + " Para o IP: " + IPAtual + "\r\n - " + ex.Message);
         }
@@ -329,6 +341,10 @@ namespace LorreRa.Operacoes
               AsyncWriteLine("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários: " + login.UsuarioLogado.Nome + "\r\n");
               break;
             }
+            if (sock != null)
+            {
+              sock.Disconecta();
+            }
             sock = new SocketPG();
             int num = cgColab.conectaCargaColaborador(sock, text);
                     // A failed connection is logged and the loop goes on to the next selected
@@ -355,11 +371,11 @@ namespace LorreRa.Operacoes
               {
                 // Total deletion is sent as command 51 with Matricula and PIS all zeros and an
                 // empty name.
-                num = cgColab.setColaborador(sock, text, 51, $"{"0":000000000000}", $"{"0":000000000000}", "", response, Settings.Default.TimeOut * 1000);
+                num = cgColab.setColaborador(sock, text, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000);
               }
               else
               {
-                num = cgColab.setColaborador_inmetro(sock, text, 51, $"{"0":000000000000}", $"{"0":000000000000}", "", response, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
+                num = cgColab.setColaborador_inmetro(sock, text, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
               }
               if (num <= 0)
               {
@@ -456,7 +472,7 @@ namespace LorreRa.Operacoes
     /// <summary>
     /// Thread body chosen by the selected tab: 0 groups, 1 employees, anything else terminals. The
     /// finally block resets the button and radio buttons from the worker thread through
-    /// SetControlPropertyValue.
+    /// SetControlPropertyValue, unless a newer run has replaced this worker.
     /// </summary>
     private void ThreadbtEnviar_Click()
     {
@@ -485,12 +501,17 @@ namespace LorreRa.Operacoes
       }
       finally
       {
-        SetControlPropertyValue(btEnviar, "Text", "Enviar");
-        SetControlPropertyValue(radioButtonCarregar, "Enabled", true);
-        SetControlPropertyValue(radioButtonDeletar, "Enabled", true);
-        // Aborting the current thread here raises ThreadAbortException after the controls have
-        // been reset.
-        sThread.Abort();
+        // A worker that a newer run has already replaced in sThread leaves the controls and the
+        // new worker alone.
+        if (sThread == Thread.CurrentThread)
+        {
+          SetControlPropertyValue(btEnviar, "Text", "Enviar");
+          SetControlPropertyValue(radioButtonCarregar, "Enabled", true);
+          SetControlPropertyValue(radioButtonDeletar, "Enabled", true);
+          // Aborting the current thread here raises ThreadAbortException after the controls have
+          // been reset.
+          sThread.Abort();
+        }
       }
     }
 
@@ -616,8 +637,10 @@ namespace LorreRa.Operacoes
           if (IPAtual != "000.000.000.000")
           {
             // This sends the collected employee list to the previous terminal (for the Inmetro
-            // kind) before IPAtual moves on, so the order of these two steps matters.
+            // kind) before IPAtual moves on, so the order of these two steps matters. The list is
+            // then emptied, so that it does not go to the next terminal too.
             finalizarCargaInmetro();
+            empregadoList.Clear();
             IPAtual = Convert.ToString(resposta["IP"]);
             isInMetro = isRepInMetro(IPAtual);
             if (isInMetro && radioButtonCarregar.Checked)
@@ -633,7 +656,7 @@ namespace LorreRa.Operacoes
                   if (isInMetro)
                   {
                     // rowCount counts the Inmetro terminals reached; a failed connection takes
-                    // back the increment so the callers' "rowCount == 1" check still reflects the
+                    // back the increment so the callers' "rowCount > 0" check still reflects the
                     // open batch.
                     rowCount--;
                   }
