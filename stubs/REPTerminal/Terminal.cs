@@ -44,6 +44,9 @@ namespace REPTerminal
         public bool Manutencao = true;
         /// <summary>Last firmware image installed (B9, C9..., D9, g9).</summary>
         public byte[] Firmware;
+        /// <summary>When set, the next record request (',') gets this reply once instead of a record:
+        /// "XREP OCUPADO" (busy) or "ER" (error).</summary>
+        public string Recusa;
 
         public Terminal(string endereco)
         {
@@ -110,6 +113,12 @@ namespace REPTerminal
                 case 'Z':
                     return s.coleta == null ? Txt("ER") : Txt("Z" + Cabecalho(s.coleta) + "\r\n");
                 case ',':
+                    if (Recusa != null)
+                    {
+                        byte[] recusa = Txt(Recusa);
+                        Recusa = null;
+                        return recusa;
+                    }
                     if (s.coleta == null || s.posColeta >= s.coleta.Count)
                         return Txt((s.coleta == null ? '9' : s.modoColeta) + "]");
                     return Txt("," + s.coleta[s.posColeta++] + "\r\n");
