@@ -107,8 +107,9 @@ namespace EllaLor
                                         {
                                             str = Convert.ToString((char)(rx[0])) + Convert.ToString((char)(rx[1]));
                                             // A reply starting with a digit and ']' marks the end
-                                            // of the sequence instead of a record.
-                                            if (str != "0]" && str != "1]" && str != "2]" && str != "9]")
+                                            // of the sequence instead of a record, as "ER" (error)
+                                            // and "XR" (XREP OCUPADO, busy) end it with an error.
+                                            if (str != "0]" && str != "1]" && str != "2]" && str != "9]" && str != "ER" && str != "XR")
                                             {
                                                 io.memset(buffer, 0, (char)0, 350);
                                                 utf8Decoder.GetChars(rx, 0, sock - 2, buffer, 0);
@@ -175,13 +176,14 @@ namespace EllaLor
                                             else
                                             {
 
-                                                // With the "x" hex format, two bytes print as hex
-                                                // digits, so the result is compared against "ER" as
-                                                // it stands.
-                                                str = string.Format("{0:x}{1:x}", rx[0], rx[1]);
-                                                if (str == "ER")
+                                                // The two bytes are compared as characters, so an
+                                                // error or busy reply leaves the loop as a failed read
+                                                // does.
+                                                str = string.Format("{0}{1}", (char)rx[0], (char)rx[1]);
+                                                if (str == "ER" || str == "XR")
                                                 {
                                                     NSR_ERR = true;
+                                                    break;
                                                 }
                                                 else
                                                 {

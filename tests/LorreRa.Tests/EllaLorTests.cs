@@ -47,6 +47,25 @@ namespace LorreRa.Tests
             ConfereColeta(4003400012346, afd2, rep[IP2].Registros);
         }
 
+        [Fact]
+        public void TerminalOcupadoOuComErroFicaParaAProximaColeta()
+        {
+            string afd1 = Path.Combine(ambiente.Pasta, "AFD1.txt"), afd2 = Path.Combine(ambiente.Pasta, "AFD2.txt");
+            ambiente.Executa("INSERT INTO terminal (codigo, IP, ParcialAFD) VALUES (1, '" + IP1 + "', '" + afd1 + "'), (4003400012346, '" + IP2 + "', '" + afd2 + "')");
+            rep[IP1].Marca("12345678901");
+            rep[IP2].Marca("11111111111");
+            rep[IP1].Recusa = "XREP OCUPADO";
+            rep[IP2].Recusa = "ER";
+
+            Application.Run(new EllaLor::EllaLor.MainForm());
+            Assert.Empty(ambiente.Coluna("SELECT Linha FROM Coletado", "Linha"));
+            Assert.False(File.Exists(afd1) || File.Exists(afd2));
+
+            Application.Run(new EllaLor::EllaLor.MainForm());
+            ConfereColeta(1, afd1, rep[IP1].Registros);
+            ConfereColeta(4003400012346, afd2, rep[IP2].Registros);
+        }
+
         /// <summary>Coletado holds each record once; the AFD file is header, records, trailer (type 3 count).</summary>
         void ConfereColeta(long codigo, string afd, List<string> registros)
         {

@@ -284,6 +284,43 @@ namespace LorreRa.Tests
         }
 
         [Fact]
+        public void ColetaMostraOTerminalOcupadoESegueComOsOutros()
+        {
+            Marcacoes();
+            var tela = AbreColeta();
+            rep[IP1].Recusa = "XREP OCUPADO";
+            Marca(tela, "Grupos");
+            Envia(tela, "radioButtonIncremental", "sThread");
+            Assert.Contains("Terminal 127.0.0.31 Ocupado!", Texto(tela, "tBResposta"));
+            Assert.Equal(rep[IP2].Registros, amb.Coluna("SELECT Linha FROM Coletado WHERE IDTerminal = 1002 ORDER BY NSR", "Linha"));
+
+            rep[IP1].Recusa = "XREP OCUPADO";
+            Aba(tela, 1);
+            Marca(tela, "terminal", 0);
+            Envia(tela, "radioButtonIncremental", "sThread");
+            Assert.Contains("Terminal 127.0.0.31 Ocupado!", Texto(tela, "tBResposta"));
+            Assert.Empty(amb.Coluna("SELECT Linha FROM Coletado WHERE IDTerminal = 1001", "Linha"));
+        }
+
+        [Fact]
+        public void ColetaTentaDeNovoOTerminalQueRespondeErro()
+        {
+            Marcacoes();
+            var tela = AbreColeta();
+            rep[IP1].Recusa = "ER";
+            Marca(tela, "Grupos");
+            Envia(tela, "radioButtonIncremental", "sThread");
+            rep[IP1].Marca("012345678901");
+            rep[IP1].Recusa = "ER";
+            Aba(tela, 1);
+            Marca(tela, "terminal", 0);
+            Envia(tela, "radioButtonIncremental", "sThread");
+
+            Assert.Equal(rep[IP1].Registros, amb.Coluna("SELECT Linha FROM Coletado WHERE IDTerminal = 1001 ORDER BY NSR", "Linha"));
+            AFD(Arquivo("Parcial1001.txt"), rep[IP1].Registros, "000000000000000003000000000000000000");
+        }
+
+        [Fact]
         public void CargaEExclusaoDeColaboradoresNormal()
         {
             var colab = new cgColaborador();

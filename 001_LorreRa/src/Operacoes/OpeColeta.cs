@@ -292,9 +292,9 @@ namespace LorreRa.Operacoes
                                                             if (aux > 0)
                                                             {
                                                                 hqls = Convert.ToString((char)result[0]) + Convert.ToString((char)result[1]);
-                                                                // These four prefixes mark the end of the data.
-                                                                // Anything else is treated as a record block.
-                                                                if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]")
+                                                                // These four prefixes mark the end of the data; "XR" (XREP OCUPADO) and
+                                                                // "ER" begin a busy and an error reply. Anything else is a record block.
+                                                                if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]" && hqls != "XR" && hqls != "ER")
                                                                 {
                                                                     // Cleared with spaces here rather than '\0' as
                                                                     // before the header.
@@ -518,7 +518,7 @@ namespace LorreRa.Operacoes
                                                                     jaImprimiu = true;
                                                                     AsyncWriteLine(".");                                                                    
                                                                 }                                                                
-                                                                else if (hqls == "XREP")
+                                                                else if (hqls == "XR")
                                                                 {
                                                                     AsyncWriteLine(@"Terminal " + Convert.ToString(dtrAcesso["IP"]) + @" Ocupado!
 ");
@@ -535,9 +535,14 @@ namespace LorreRa.Operacoes
                                                                 else
                                                                 {
 
-                                                                    hqls = String.Format("{0:x}{1:x}", result[0], result[1]);
+                                                                    hqls = String.Format("{0}{1}", (char)result[0], (char)result[1]);
                                                                     if (hqls == "ER")
+                                                                    {
+                                                                        // An error reply ends the block loop, so the terminal is tried
+                                                                        // again on a new connection.
                                                                         erroSocket = true;
+                                                                        aux = -1;
+                                                                    }
                                                                     else
                                                                     {
                                                                         erroSocket = false;
@@ -875,9 +880,9 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                         if (aux > 0)
                                                         {
                                                             hqls = Convert.ToString((char)result[0]) + Convert.ToString((char)result[1]);
-                                                            // These four prefixes mark the end of the data.
-                                                            // Anything else is treated as a record block.
-                                                            if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]")
+                                                            // These four prefixes mark the end of the data; "XR" (XREP OCUPADO) and
+                                                            // "ER" begin a busy and an error reply. Anything else is a record block.
+                                                            if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]" && hqls != "XR" && hqls != "ER")
                                                             {
                                                                 io.memset(CharArray, 0, '\0', 350);
                                                                 decoder.GetChars(result, 0, aux - 2, CharArray, 0);
@@ -1070,7 +1075,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                 jaImprimiu = true;
                                                                 AsyncWriteLine(".");
                                                             }
-                                                            else if (hqls == "XREP")
+                                                            else if (hqls == "XR")
                                                             {
                                                                 AsyncWriteLine(@"Terminal " + Convert.ToString(dtrAcesso["IP"]) + @" Ocupado!
 ");
@@ -1083,9 +1088,14 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                             else
                                                             {
 
-                                                                hqls = String.Format("{0:x}{1:x}", result[0], result[1]);
+                                                                hqls = String.Format("{0}{1}", (char)result[0], (char)result[1]);
                                                                 if (hqls == "ER")
+                                                                {
+                                                                    // An error reply ends the block loop, so the terminal is tried
+                                                                    // again on a new connection.
                                                                     erroSocket = true;
+                                                                    aux = -1;
+                                                                }
                                                                 else
                                                                 {
                                                                     erroSocket = false;
