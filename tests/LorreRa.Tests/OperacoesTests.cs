@@ -321,6 +321,17 @@ namespace LorreRa.Tests
         }
 
         [Fact]
+        public void ColetaMostraOErroAoUsuarioComCPF()
+        {
+            Marcacoes();
+            amb.Executa("UPDATE terminal SET TotalAFD = '" + Arquivo("semPasta/Total1001.txt") + "' WHERE codigo = 1001");
+            var tela = AbreColeta();
+            Marca(tela, "Grupos");
+            Envia(tela, "radioButtonTotal", "sThread");
+            Assert.Contains("semPasta", amb.Mensagens.Single());
+        }
+
+        [Fact]
         public void CargaEExclusaoDeColaboradoresNormal()
         {
             var colab = new cgColaborador();

@@ -1287,8 +1287,9 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
             }
             catch (Exception ex)
             {
-                // The error details are shown only when the logged-in user has no CPF.
-                if (login.UsuarioLogado.CPF == "")
+                // The error details are shown only when the logged-in user has a CPF, as in
+                // OpeCargaColab; an abort (the form closed during a run) is not an error.
+                if (!(ex is ThreadAbortException) && login.UsuarioLogado.CPF != "")
                 {
                     MessageBox.Show(ex.Message);
                 }
@@ -1301,7 +1302,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                 }
                 catch (Exception e)
                 {
-                    if (login.UsuarioLogado.CPF == "")
+                    if (login.UsuarioLogado.CPF != "")
                     {
                         AsyncWriteLine("Falha na coleta: " + e.Message);
                         MessageBox.Show("Ocorreu um erro inesperado! " + e.Message);
