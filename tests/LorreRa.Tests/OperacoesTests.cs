@@ -332,6 +332,22 @@ namespace LorreRa.Tests
         }
 
         [Fact]
+        public void ColetaDevolveOBotaoQuandoOutraTelaFicouAtiva()
+        {
+            Marcacoes();
+            var tela = AbreColeta();
+            Marca(tela, "Grupos");
+            Ambiente.Campo<RadioButton>(tela, "radioButtonTotal").Checked = true;
+            Ambiente.Clica(tela, "btEnviar_Click");
+            // The user goes to another screen while the run goes on.
+            Ambiente.Clica(tela, "OpeColeta_Deactivate");
+            amb.Espera(() => !Ambiente.Campo<Thread>(tela, "sThread").IsAlive);
+            Application.DoEvents();
+            Assert.Equal("Coletar", Ambiente.Campo<Control>(tela, "btEnviar").Text);
+            Assert.True(Ambiente.Campo<RadioButton>(tela, "radioButtonIncremental").Enabled);
+        }
+
+        [Fact]
         public void CargaEExclusaoDeColaboradoresNormal()
         {
             var colab = new cgColaborador();
@@ -411,7 +427,7 @@ namespace LorreRa.Tests
             return tela;
         }
 
-        /// <summary>OpeColeta, active (its worker gives the Coletar button back only to the active screen).</summary>
+        /// <summary>OpeColeta, active, as the screen the user has just opened.</summary>
         OpeColeta AbreColeta()
         {
             var tela = Abre<OpeColeta>();

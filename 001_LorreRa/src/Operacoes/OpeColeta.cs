@@ -1325,9 +1325,9 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                         AsyncWriteLine("Falha na coleta: " + e.Message);
                     }
                 }                
-                // The controls are restored only when the form is the active one at the time the
-                // run ends.
-                if (IsMdiChildFocusable)
+                // The controls are restored whichever screen is the active one when the run ends,
+                // unless the form has been closed.
+                if (!IsDisposed)
                 {
                     SetControlPropertyValue(btEnviar, "Text", "Coletar");
                     SetControlPropertyValue(btEnviar, "Enabled", true);
@@ -1420,8 +1420,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
         }
 
         /// <summary>
-        /// Tracks whether the form is active. The worker uses this to decide whether to restore the
-        /// controls.
+        /// Tracks whether the form is active.
         /// </summary>
         private void OpeColeta_Activated(object sender, EventArgs e)
         {
