@@ -284,6 +284,26 @@ namespace LorreRa.Tests
         }
 
         [Fact]
+        public void VisualizarColetaExportaPdfEXlsSemAPastaExport()
+        {
+            string pasta = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = amb.Pasta;
+            try
+            {
+                var tela = Abre<OpeVisualizaColeta>();
+                Ambiente.Clica(tela, "c1Button2_Click");
+                Assert.True(File.Exists(Arquivo("Export/Geral-1001.pdf")));
+                Directory.Delete(Arquivo("Export"), true);
+                Ambiente.Clica(tela, "c1Button1_Click");
+                Assert.True(File.Exists(Arquivo("Export/Geral-1001.xls")));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = pasta;
+            }
+        }
+
+        [Fact]
         public void ColetaMostraOTerminalOcupadoESegueComOsOutros()
         {
             Marcacoes();

@@ -177,13 +177,14 @@ namespace LorreRa.Operacoes
         }
 
         /// <summary>
-        /// Writes the active tab's grid as a PDF. Unlike the text export, this handler does not
-        /// create the Export folder, so it relies on the folder already existing.
+        /// Writes the active tab's grid as a PDF. Like the text export, this handler creates the
+        /// Export folder when it is missing.
         /// </summary>
         private void c1Button2_Click(object sender, EventArgs e)
         {
             //Exporta para PDF----------------------------------------------------------------------------------
             string NSerial = Convert.ToString(DBGridTerminais.Columns[0].CellValue(this.DBGridTerminais.Row));
+            Directory.CreateDirectory("Export");
             int TabAtivo = c1DockingTab1.SelectedIndex;
             switch (TabAtivo)
             {
@@ -212,13 +213,15 @@ namespace LorreRa.Operacoes
         
 
         /// <summary>
-        /// Writes the active tab's grid as a spreadsheet. The Export folder is not created here
-        /// either, and the file name follows the same tab and serial rule as the other exports.
+        /// Writes the active tab's grid as a spreadsheet. The Export folder is created here too
+        /// when it is missing, and the file name follows the same tab and serial rule as the other
+        /// exports.
         /// </summary>
         private void c1Button1_Click(object sender, EventArgs e)
         {
             //Exporta para Excel---------------------------------------------------------------------------------
             string NSerial = Convert.ToString(DBGridTerminais.Columns[0].CellValue(this.DBGridTerminais.Row));
+            Directory.CreateDirectory("Export");
             int TabAtivo = c1DockingTab1.SelectedIndex;
             switch (TabAtivo)
             {
