@@ -69,8 +69,8 @@ namespace LorreRa.ClassesPublicas
                                 numWrite += nDatLen;
                                 Command[numWrite++] = 0x3B;
 
-                                // A failed block send is not reported; the loop goes on to the
-                                // next block.
+                                // A failed block send ends the loop early, so the finish commands
+                                // are not sent and -6 is returned.
                                 if (sock.EnviaTcp(Command, numWrite) == 0)
                                 {
                                     // Clears only as many bytes as the previous reply returned, so
@@ -89,6 +89,11 @@ namespace LorreRa.ClassesPublicas
                                             sock.Disconecta();
                                         return -4;
                                     }
+                                }
+                                else
+                                {
+                                    fs.Close();
+                                    break;
                                 }
                             }
 
