@@ -251,7 +251,9 @@ namespace EllaLor
                 {
                     textoLog.AppendText("Terminal não encontrado");
                 }
+                retorno.Close();
             }
+            retorno2.Close();
             conn.Close();
 
             textoLog.AppendText("Fim " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));

@@ -133,10 +133,15 @@ namespace LorreRa.Operacoes
             OleDbDataReader dtrTer = myCommand.ExecuteReader();
             // The Read result is not checked, so an IP with no terminal row fails on the next line
             // instead of returning false.
-            dtrTer.Read();
-            var result = Convert.ToBoolean(dtrTer[0]);
-            conn.Close();
-            return result;
+            try
+            {
+                dtrTer.Read();
+                return Convert.ToBoolean(dtrTer[0]);
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void oudbtEnviar_Click()
@@ -183,12 +188,14 @@ namespace LorreRa.Operacoes
                         {
                             hqls = pesquisa.buscaGrupo(Convert.ToString((DBGridGrupos.Columns["ID"]).CellValue(i)));
                             dtrTerminais = pesquisa.buscaSemConexao(hqls, conn);
+                            dtrTerminais.Close();
                             dtrTerminais = pesquisa.busca(hqls);
                             // A group with no terminals is reported and skipped without opening
                             // any connection.
                             if (!dtrTerminais.HasRows)
                             {
                                 AsyncWriteLine(@"Grupo ID: '" + Convert.ToString((DBGridGrupos.Columns["ID"]).CellValue(i)) + "' Grupo: '" + Convert.ToString((DBGridGrupos.Columns["Grupo"]).CellValue(i)) + "'. Sem dados para carregar/coletar, verifique o grupo do colaborador com o grupo selecionado, o grupo terminal com o terminal selecionado ou o template para essa matrícula" + Environment.NewLine + Environment.NewLine);
+                                dtrTerminais.Close();
                                 continue;
                             }
                             while (dtrTerminais.Read())
@@ -210,6 +217,7 @@ namespace LorreRa.Operacoes
                                         if (RetornaTipoReP(Convert.ToString(dtrAcesso["IP"])) && login.UsuarioLogado.CPF == "")
                                         {
                                             AsyncWriteLine("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários: " + login.UsuarioLogado.Nome + Environment.NewLine);
+                                            dtrAcesso.Close();
                                             break;
                                         }
 
@@ -766,12 +774,14 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                 sock.Disconecta();
                                         }
                                     }
+                                    dtrAcesso.Close();
                                 }
                                 // Each terminal's socket is closed before the next terminal row is
                                 // read.
                                 if (sock != null)
                                     sock.Disconecta();
                             }
+                            dtrTerminais.Close();
                         }
                     }
                 }
@@ -1281,6 +1291,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                     sock.Disconecta();
                                 AsyncWriteLine("Fim da coleta: " + Convert.ToString(dtrAcesso["IP"]) + Environment.NewLine);
                             }
+                            dtrAcesso.Close();
                         }
                     }
                 }

@@ -181,6 +181,7 @@ namespace LorreRa.Operacoes
                                         }
                                     }
                                 }
+                                readerTerminal.Close();
                             }
                         }
                         else
@@ -189,6 +190,7 @@ namespace LorreRa.Operacoes
                             // its ID and name, and no terminal of it is contacted.
                             tBResposta.AppendText("Grupo ID: '" + Convert.ToString(DBGridGrupos.Columns["ID"].CellValue(j)) + "' Grupo: '" + Convert.ToString(DBGridGrupos.Columns["Grupo"].CellValue(j)) + "'. Sem dados para carregar/coletar, verifique o grupo do colaborador com o grupo selecionado, o grupo terminal com o terminal selecionado ou o template para essa matrícula\r\n\r\n");
                         } 
+                        reader.Close();
                     }
                 }
             }
@@ -287,6 +289,7 @@ namespace LorreRa.Operacoes
                                 }
                             }
                         }
+                        readerTerminal.Close();
                     }
                 }
             }
