@@ -59,14 +59,15 @@ namespace EllaLor
                     // value that isn't an Int32 throws here and stops the whole run.
                     ultimoNSR = Convert.ToString(string.Format("{0:000000000}", Convert.ToInt32(ultimoNSR)));
 
-                    // Terminals of this type need the responsible person's CPF; a blank one stops
-                    // the whole loop and skips every remaining terminal, not just this one.
+                    // Terminals of this type need the responsible person's CPF; a blank one skips
+                    // this terminal only, as in OpeColeta.
                     if (insert.RetornaTipoReP(Convert.ToString(retorno["IP"])))
                     {
                         if (Convert.ToString(retorno["CPF_Responsavel"]) == "")
                         {
                             textoLog.AppendText("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários");
-                            break;
+                            retorno.Close();
+                            continue;
                         }
                     }
 
