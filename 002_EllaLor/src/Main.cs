@@ -59,14 +59,15 @@ namespace EllaLor
                     // value that isn't an Int32 throws here and stops the whole run.
                     ultimoNSR = Convert.ToString(string.Format("{0:000000000}", Convert.ToInt32(ultimoNSR)));
 
-                    // Terminals of this type need the responsible person's CPF; a blank one stops
-                    // the whole loop and skips every remaining terminal, not just this one.
+                    // Terminals of this type need the responsible person's CPF; a blank one skips
+                    // this terminal only, as in OpeColeta.
                     if (insert.RetornaTipoReP(Convert.ToString(retorno["IP"])))
                     {
                         if (Convert.ToString(retorno["CPF_Responsavel"]) == "")
                         {
                             textoLog.AppendText("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários");
-                            break;
+                            retorno.Close();
+                            continue;
                         }
                     }
 
@@ -107,8 +108,9 @@ namespace EllaLor
                                         {
                                             str = Convert.ToString((char)(rx[0])) + Convert.ToString((char)(rx[1]));
                                             // A reply starting with a digit and ']' marks the end
-                                            // of the sequence instead of a record.
-                                            if (str != "0]" && str != "1]" && str != "2]" && str != "9]")
+                                            // of the sequence instead of a record, as "ER" (error)
+                                            // and "XR" (XREP OCUPADO, busy) end it with an error.
+                                            if (str != "0]" && str != "1]" && str != "2]" && str != "9]" && str != "ER" && str != "XR")
                                             {
                                                 io.memset(buffer, 0, (char)0, 350);
                                                 utf8Decoder.GetChars(rx, 0, sock - 2, buffer, 0);
@@ -175,13 +177,14 @@ namespace EllaLor
                                             else
                                             {
 
-                                                // With the "x" hex format, two bytes print as hex
-                                                // digits, so the result is compared against "ER" as
-                                                // it stands.
-                                                str = string.Format("{0:x}{1:x}", rx[0], rx[1]);
-                                                if (str == "ER")
+                                                // The two bytes are compared as characters, so an
+                                                // error or busy reply leaves the loop as a failed read
+                                                // does.
+                                                str = string.Format("{0}{1}", (char)rx[0], (char)rx[1]);
+                                                if (str == "ER" || str == "XR")
                                                 {
                                                     NSR_ERR = true;
+                                                    break;
                                                 }
                                                 else
                                                 {
@@ -249,7 +252,9 @@ namespace EllaLor
                 {
                     textoLog.AppendText("Terminal não encontrado");
                 }
+                retorno.Close();
             }
+            retorno2.Close();
             conn.Close();
 
             textoLog.AppendText("Fim " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));

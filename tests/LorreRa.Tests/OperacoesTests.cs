@@ -284,6 +284,90 @@ namespace LorreRa.Tests
         }
 
         [Fact]
+        public void VisualizarColetaExportaPdfEXlsSemAPastaExport()
+        {
+            string pasta = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = amb.Pasta;
+            try
+            {
+                var tela = Abre<OpeVisualizaColeta>();
+                Ambiente.Clica(tela, "c1Button2_Click");
+                Assert.True(File.Exists(Arquivo("Export/Geral-1001.pdf")));
+                Directory.Delete(Arquivo("Export"), true);
+                Ambiente.Clica(tela, "c1Button1_Click");
+                Assert.True(File.Exists(Arquivo("Export/Geral-1001.xls")));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = pasta;
+            }
+        }
+
+        [Fact]
+        public void ColetaMostraOTerminalOcupadoESegueComOsOutros()
+        {
+            Marcacoes();
+            var tela = AbreColeta();
+            rep[IP1].Recusa = "XREP OCUPADO";
+            Marca(tela, "Grupos");
+            Envia(tela, "radioButtonIncremental", "sThread");
+            Assert.Contains("Terminal 127.0.0.31 Ocupado!", Texto(tela, "tBResposta"));
+            Assert.Equal(rep[IP2].Registros, amb.Coluna("SELECT Linha FROM Coletado WHERE IDTerminal = 1002 ORDER BY NSR", "Linha"));
+
+            rep[IP1].Recusa = "XREP OCUPADO";
+            Aba(tela, 1);
+            Marca(tela, "terminal", 0);
+            Envia(tela, "radioButtonIncremental", "sThread");
+            Assert.Contains("Terminal 127.0.0.31 Ocupado!", Texto(tela, "tBResposta"));
+            Assert.Empty(amb.Coluna("SELECT Linha FROM Coletado WHERE IDTerminal = 1001", "Linha"));
+        }
+
+        [Fact]
+        public void ColetaTentaDeNovoOTerminalQueRespondeErro()
+        {
+            Marcacoes();
+            var tela = AbreColeta();
+            rep[IP1].Recusa = "ER";
+            Marca(tela, "Grupos");
+            Envia(tela, "radioButtonIncremental", "sThread");
+            rep[IP1].Marca("012345678901");
+            rep[IP1].Recusa = "ER";
+            Aba(tela, 1);
+            Marca(tela, "terminal", 0);
+            Envia(tela, "radioButtonIncremental", "sThread");
+
+            Assert.Equal(rep[IP1].Registros, amb.Coluna("SELECT Linha FROM Coletado WHERE IDTerminal = 1001 ORDER BY NSR", "Linha"));
+            AFD(Arquivo("Parcial1001.txt"), rep[IP1].Registros, "000000000000000003000000000000000000");
+        }
+
+        [Fact]
+        public void ColetaMostraOErroAoUsuarioComCPF()
+        {
+            Marcacoes();
+            amb.Executa("UPDATE terminal SET TotalAFD = '" + Arquivo("semPasta/Total1001.txt") + "' WHERE codigo = 1001");
+            var tela = AbreColeta();
+            Marca(tela, "Grupos");
+            Envia(tela, "radioButtonTotal", "sThread");
+            Assert.Contains("semPasta", amb.Mensagens.Single());
+        }
+
+        [Fact]
+        public void ColetaDevolveOBotaoQuandoOutraTelaFicouAtiva()
+        {
+            Marcacoes();
+            var tela = AbreColeta();
+            Marca(tela, "Grupos");
+            Ambiente.Campo<RadioButton>(tela, "radioButtonTotal").Checked = true;
+            Ambiente.Clica(tela, "btEnviar_Click");
+            // The user goes to another screen while the run goes on.
+            Ambiente.Clica(tela, "OpeColeta_Deactivate");
+            amb.Espera(() => !Ambiente.Campo<Thread>(tela, "sThread").IsAlive);
+            Application.DoEvents();
+            Assert.Equal("Coletar", Ambiente.Campo<Control>(tela, "btEnviar").Text);
+            Assert.True(Ambiente.Campo<RadioButton>(tela, "radioButtonIncremental").Enabled);
+        }
+
+        [Fact]
         public void CargaEExclusaoDeColaboradoresNormal()
         {
             var colab = new cgColaborador();
@@ -387,7 +471,7 @@ namespace LorreRa.Tests
             return tela;
         }
 
-        /// <summary>OpeColeta, active (its worker gives the Coletar button back only to the active screen).</summary>
+        /// <summary>OpeColeta, active, as the screen the user has just opened.</summary>
         OpeColeta AbreColeta()
         {
             var tela = Abre<OpeColeta>();

@@ -133,10 +133,15 @@ namespace LorreRa.Operacoes
             OleDbDataReader dtrTer = myCommand.ExecuteReader();
             // The Read result is not checked, so an IP with no terminal row fails on the next line
             // instead of returning false.
-            dtrTer.Read();
-            var result = Convert.ToBoolean(dtrTer[0]);
-            conn.Close();
-            return result;
+            try
+            {
+                dtrTer.Read();
+                return Convert.ToBoolean(dtrTer[0]);
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void oudbtEnviar_Click()
@@ -183,12 +188,14 @@ namespace LorreRa.Operacoes
                         {
                             hqls = pesquisa.buscaGrupo(Convert.ToString((DBGridGrupos.Columns["ID"]).CellValue(i)));
                             dtrTerminais = pesquisa.buscaSemConexao(hqls, conn);
+                            dtrTerminais.Close();
                             dtrTerminais = pesquisa.busca(hqls);
                             // A group with no terminals is reported and skipped without opening
                             // any connection.
                             if (!dtrTerminais.HasRows)
                             {
                                 AsyncWriteLine(@"Grupo ID: '" + Convert.ToString((DBGridGrupos.Columns["ID"]).CellValue(i)) + "' Grupo: '" + Convert.ToString((DBGridGrupos.Columns["Grupo"]).CellValue(i)) + "'. Sem dados para carregar/coletar, verifique o grupo do colaborador com o grupo selecionado, o grupo terminal com o terminal selecionado ou o template para essa matrícula" + Environment.NewLine + Environment.NewLine);
+                                dtrTerminais.Close();
                                 continue;
                             }
                             while (dtrTerminais.Read())
@@ -210,6 +217,7 @@ namespace LorreRa.Operacoes
                                         if (RetornaTipoReP(Convert.ToString(dtrAcesso["IP"])) && login.UsuarioLogado.CPF == "")
                                         {
                                             AsyncWriteLine("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários: " + login.UsuarioLogado.Nome + Environment.NewLine);
+                                            dtrAcesso.Close();
                                             break;
                                         }
 
@@ -292,9 +300,9 @@ namespace LorreRa.Operacoes
                                                             if (aux > 0)
                                                             {
                                                                 hqls = Convert.ToString((char)result[0]) + Convert.ToString((char)result[1]);
-                                                                // These four prefixes mark the end of the data.
-                                                                // Anything else is treated as a record block.
-                                                                if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]")
+                                                                // These four prefixes mark the end of the data; "XR" (XREP OCUPADO) and
+                                                                // "ER" begin a busy and an error reply. Anything else is a record block.
+                                                                if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]" && hqls != "XR" && hqls != "ER")
                                                                 {
                                                                     // Cleared with spaces here rather than '\0' as
                                                                     // before the header.
@@ -518,7 +526,7 @@ namespace LorreRa.Operacoes
                                                                     jaImprimiu = true;
                                                                     AsyncWriteLine(".");                                                                    
                                                                 }                                                                
-                                                                else if (hqls == "XREP")
+                                                                else if (hqls == "XR")
                                                                 {
                                                                     AsyncWriteLine(@"Terminal " + Convert.ToString(dtrAcesso["IP"]) + @" Ocupado!
 ");
@@ -535,9 +543,14 @@ namespace LorreRa.Operacoes
                                                                 else
                                                                 {
 
-                                                                    hqls = String.Format("{0:x}{1:x}", result[0], result[1]);
+                                                                    hqls = String.Format("{0}{1}", (char)result[0], (char)result[1]);
                                                                     if (hqls == "ER")
+                                                                    {
+                                                                        // An error reply ends the block loop, so the terminal is tried
+                                                                        // again on a new connection.
                                                                         erroSocket = true;
+                                                                        aux = -1;
+                                                                    }
                                                                     else
                                                                     {
                                                                         erroSocket = false;
@@ -761,12 +774,14 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                 sock.Disconecta();
                                         }
                                     }
+                                    dtrAcesso.Close();
                                 }
                                 // Each terminal's socket is closed before the next terminal row is
                                 // read.
                                 if (sock != null)
                                     sock.Disconecta();
                             }
+                            dtrTerminais.Close();
                         }
                     }
                 }
@@ -875,9 +890,9 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                         if (aux > 0)
                                                         {
                                                             hqls = Convert.ToString((char)result[0]) + Convert.ToString((char)result[1]);
-                                                            // These four prefixes mark the end of the data.
-                                                            // Anything else is treated as a record block.
-                                                            if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]")
+                                                            // These four prefixes mark the end of the data; "XR" (XREP OCUPADO) and
+                                                            // "ER" begin a busy and an error reply. Anything else is a record block.
+                                                            if (hqls != "0]" && hqls != "1]" && hqls != "2]" && hqls != "9]" && hqls != "XR" && hqls != "ER")
                                                             {
                                                                 io.memset(CharArray, 0, '\0', 350);
                                                                 decoder.GetChars(result, 0, aux - 2, CharArray, 0);
@@ -1070,7 +1085,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                 jaImprimiu = true;
                                                                 AsyncWriteLine(".");
                                                             }
-                                                            else if (hqls == "XREP")
+                                                            else if (hqls == "XR")
                                                             {
                                                                 AsyncWriteLine(@"Terminal " + Convert.ToString(dtrAcesso["IP"]) + @" Ocupado!
 ");
@@ -1083,9 +1098,14 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                             else
                                                             {
 
-                                                                hqls = String.Format("{0:x}{1:x}", result[0], result[1]);
+                                                                hqls = String.Format("{0}{1}", (char)result[0], (char)result[1]);
                                                                 if (hqls == "ER")
+                                                                {
+                                                                    // An error reply ends the block loop, so the terminal is tried
+                                                                    // again on a new connection.
                                                                     erroSocket = true;
+                                                                    aux = -1;
+                                                                }
                                                                 else
                                                                 {
                                                                     erroSocket = false;
@@ -1271,14 +1291,16 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                     sock.Disconecta();
                                 AsyncWriteLine("Fim da coleta: " + Convert.ToString(dtrAcesso["IP"]) + Environment.NewLine);
                             }
+                            dtrAcesso.Close();
                         }
                     }
                 }
             }
             catch (Exception ex)
             {
-                // The error details are shown only when the logged-in user has no CPF.
-                if (login.UsuarioLogado.CPF == "")
+                // The error details are shown only when the logged-in user has a CPF, as in
+                // OpeCargaColab; an abort (the form closed during a run) is not an error.
+                if (!(ex is ThreadAbortException) && login.UsuarioLogado.CPF != "")
                 {
                     MessageBox.Show(ex.Message);
                 }
@@ -1291,7 +1313,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                 }
                 catch (Exception e)
                 {
-                    if (login.UsuarioLogado.CPF == "")
+                    if (login.UsuarioLogado.CPF != "")
                     {
                         AsyncWriteLine("Falha na coleta: " + e.Message);
                         MessageBox.Show("Ocorreu um erro inesperado! " + e.Message);
@@ -1314,9 +1336,9 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                         AsyncWriteLine("Falha na coleta: " + e.Message);
                     }
                 }                
-                // The controls are restored only when the form is the active one at the time the
-                // run ends.
-                if (IsMdiChildFocusable)
+                // The controls are restored whichever screen is the active one when the run ends,
+                // unless the form has been closed.
+                if (!IsDisposed)
                 {
                     SetControlPropertyValue(btEnviar, "Text", "Coletar");
                     SetControlPropertyValue(btEnviar, "Enabled", true);
@@ -1409,8 +1431,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
         }
 
         /// <summary>
-        /// Tracks whether the form is active. The worker uses this to decide whether to restore the
-        /// controls.
+        /// Tracks whether the form is active.
         /// </summary>
         private void OpeColeta_Activated(object sender, EventArgs e)
         {
