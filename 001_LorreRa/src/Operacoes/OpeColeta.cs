@@ -1298,9 +1298,9 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
             }
             catch (Exception ex)
             {
-                // The error details are shown only when the logged-in user has a CPF, as in
-                // OpeCargaColab; an abort (the form closed during a run) is not an error.
-                if (!(ex is ThreadAbortException) && login.UsuarioLogado.CPF != "")
+                // The error details are shown whether or not the logged-in user has a CPF, as in
+                // OpeCargaColab; an abort (Parar, or the form closed during a run) is not an error.
+                if (!(ex is ThreadAbortException))
                 {
                     MessageBox.Show(ex.Message);
                 }
@@ -1313,7 +1313,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                 }
                 catch (Exception e)
                 {
-                    if (login.UsuarioLogado.CPF != "")
+                    if (!(e is ThreadAbortException))
                     {
                         AsyncWriteLine("Falha na coleta: " + e.Message);
                         MessageBox.Show("Ocorreu um erro inesperado! " + e.Message);
