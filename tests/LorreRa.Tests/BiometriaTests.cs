@@ -1,9 +1,14 @@
 // Each job of the Biometria tab through its own screen, against the terminal stand-in
-// (stubs/REPTerminal) started in process on 127.0.0.11 (normal, Bio OP) and 127.0.0.12 (INMETRO, VIRDI).
+// (stubs/REPTerminal) started in process on 127.0.0.11 (normal, Bio OP) and 127.0.0.12 (INMETRO, VIRDI);
+// on 127.0.0.13, a terminal that goes away after a few replies.
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using LorreRa.Biometria;
@@ -15,9 +20,11 @@ namespace LorreRa.Tests
     [Collection("REPTerminal")]
     public class BiometriaTests : IDisposable
     {
-        const string IP1 = "127.0.0.11", IP2 = "127.0.0.12", CPF = "52998224725";
+        const string IP1 = "127.0.0.11", IP2 = "127.0.0.12", IP3 = "127.0.0.13", CPF = "52998224725";
+        static readonly Encoding Latin1 = Encoding.GetEncoding(28591);
         readonly Ambiente ambiente = new Ambiente();
         readonly ServidorREP rep = new ServidorREP(IP1, IP2);
+        TcpListener escuta3;
 
         public BiometriaTests()
         {
@@ -32,6 +39,8 @@ namespace LorreRa.Tests
         public void Dispose()
         {
             rep.Para();
+            if (escuta3 != null)
+                escuta3.Stop();
             ambiente.Dispose();
             File.Delete("LogErroBio.txt");
         }
@@ -70,6 +79,26 @@ namespace LorreRa.Tests
             Ambiente.Clica(tela, "c1Button2_Click");
             Assert.Empty(lista.Items);
             Assert.False(File.Exists("LogErroBio.txt"));
+        }
+
+        /// <summary>A terminal that goes away after the first block: the request for the next block was repeated forever.</summary>
+        [Theory]
+        [InlineData(0, "rdbtnColUsuarios", "ERRO no pedido da lista de usuário do terminal: 127.0.0.13")]
+        [InlineData(0, "rdbtnColTemplates", "ERRO no pedido de coleta de templates do terminal: 127.0.0.13")]
+        [InlineData(1, "rdbtnColUsuarios", "ERRO no pedido dos templates no terminal: 127.0.0.13")]
+        public void TerminalQueCaiNoMeioDaColetaEncerraAColeta(int aba, string opcao, string erro)
+        {
+            ambiente.Executa("INSERT INTO terminal (codigo, IP, RepImetro, Biometria) VALUES (13, '127.0.0.13', 0, 1)");
+            ambiente.Executa("INSERT INTO GrupoTerminal (IDGrupo, IDTerminal) VALUES (1, 13)");
+            var tela = Abre(new BioColetaOp());
+            Aba(tela, aba);
+            Marca(tela, aba == 0 ? "Grupos" : "terminal", aba == 0 ? "ID = 1" : "codigo = 13");
+            Ambiente.Campo<RadioButton>(tela, opcao).Checked = true;
+            TerminalQueCai("=0001", opcao == "rdbtnColUsuarios" ? "<\x01\0\0\0\0\x10\x01," : "*\0\0\0\0\0\x10\x01" + new string('\x11', 768) + ",");
+
+            Envia(tela);
+            Assert.Contains("Matrícula: 000000001001\r\n", Resposta(tela));
+            Assert.Contains(erro, Resposta(tela));
         }
 
         [Fact]
@@ -145,6 +174,29 @@ namespace LorreRa.Tests
         {
             foreach (DataRow linha in Ambiente.Campo<REPDataSet>(tela, "rEPDataSet").Tables[tabela].Select(filtro))
                 linha["selecionado"] = true;
+        }
+
+        /// <summary>
+        /// The terminal on 127.0.0.13: answers the requests of one connection with the replies given, in
+        /// turn, then goes away (closes the connection and stops listening). Returns the requests.
+        /// </summary>
+        List<string> TerminalQueCai(params string[] respostas)
+        {
+            var pedidos = new List<string>();
+            var escuta = escuta3 = new TcpListener(IPAddress.Parse(IP3), ServidorREP.Porta);
+            escuta.Start();
+            new Thread(() =>
+            {
+                using (Socket s = escuta.AcceptSocket())
+                    foreach (string r in respostas)
+                    {
+                        byte[] b = new byte[1024];
+                        pedidos.Add(Latin1.GetString(b, 0, s.Receive(b)));
+                        s.Send(Latin1.GetBytes("REP" + r.Length.ToString("000") + r));
+                    }
+                escuta.Stop();
+            }) { IsBackground = true }.Start();
+            return pedidos;
         }
 
         /// <summary>Enviar, then wait for the worker thread to end.</summary>

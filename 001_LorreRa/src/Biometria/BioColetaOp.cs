@@ -207,9 +207,8 @@ namespace LorreRa.Biometria
                                                     {
                                                         ultimoT = true;
                                                     }
-                                                    // This loop has no exit other than the end marker or
-                                                    // an exception. A failed request only writes a line
-                                                    // and then asks again.
+                                                    // The loop ends at the end marker or at the first
+                                                    // failed request, which writes a line.
                                                     while (!ultimoT)
                                                     {
                                                         tamResposta = opBio.colListaUsuarios(sock, Convert.ToString(rdrColb["IP"]), 0, bBuffer, Properties.Settings.Default.TimeOut * 1000);
@@ -228,6 +227,7 @@ namespace LorreRa.Biometria
                                                         else
                                                         {
                                                             AsyncWriteLine("ERRO no pedido da lista de usuário do terminal: " + Convert.ToString(rdrColb["IP"]) + "\r\n" + "\r\n");                                                            
+                                                            break;
                                                         }
                                                     }
                                                 }
@@ -401,6 +401,7 @@ namespace LorreRa.Biometria
                                                         else
                                                         {
                                                             AsyncWriteLine("ERRO no pedido de coleta de templates do terminal: " + Convert.ToString(rdrColb["IP"]) + "\r\n" + "\r\n");                                                            
+                                                            break;
                                                         }
                                                     }
                                                 }
@@ -500,6 +501,7 @@ namespace LorreRa.Biometria
                                                     else
                                                     {
                                                         AsyncWriteLine("ERRO no pedido dos templates no terminal: " + Convert.ToString(rdrTerm["IP"]) + "\r\n" + "\r\n");                                                        
+                                                        break;
                                                     }
                                                 }
                                             }
