@@ -101,6 +101,21 @@ namespace LorreRa.Tests
             Assert.Contains(erro, Resposta(tela));
         }
 
+        /// <summary>Closing the screen during a run: the worker wrote on to the disposed form and ended the program.</summary>
+        [Fact]
+        public void FecharATelaDuranteAColetaParaOTrabalho()
+        {
+            var tela = Abre(new BioColetaOp());
+            Marca(tela, "Grupos", "ID = 1");
+            lock (rep[IP1]) // the terminal is busy: the run waits for its reply
+            {
+                Ambiente.Clica(tela, "c1Button1_Click");
+                ambiente.Espera(() => Resposta(tela).Contains("Iniciando"));
+                tela.Close();
+                Assert.False(Ambiente.Campo<Thread>(tela, "sThread").IsAlive);
+            }
+        }
+
         [Fact]
         public void CargaDosTemplatesGuardadosNormalEInmetro()
         {

@@ -24,8 +24,8 @@ namespace LorreRa.Biometria
         ios io = new ios();        
         clOperacoesBioOP1 opBio = new clOperacoesBioOP1();
         /// <summary>
-        /// This is the running collection worker. It is aborted both by the Parar button and by the
-        /// worker itself at the end.
+        /// This is the running collection worker. It is aborted by the Parar button, by closing the
+        /// form and by the worker itself at the end.
         /// </summary>
         System.Threading.Thread sThread;
 
@@ -707,14 +707,16 @@ namespace LorreRa.Biometria
                     AsyncWriteLine("Falha! " + "\r\n");
                 }
                 // The worker thread must not touch the button directly. This call marshals the
-                // change to the UI thread.
-                SetControlPropertyValue(c1Button1, "Text", "Enviar");
+                // change to the UI thread. A worker stopped by Parar leaves the button alone
+                // when a new run has already started.
+                if (sThread == Thread.CurrentThread)
+                    SetControlPropertyValue(c1Button1, "Text", "Enviar");
 
                 processaErroBio(); 
                 
                 // The worker aborts itself as its last step. Nothing placed after this line would
                 // run.
-                sThread.Abort();
+                Thread.CurrentThread.Abort();
             }
         }
 
@@ -761,6 +763,19 @@ namespace LorreRa.Biometria
             terminalTableAdapter.Fill(rEPDataSet.terminal);
             gruposTableAdapter.Fill(rEPDataSet.Grupos);
             processaErroBio(); 
+        }
+        /// <summary>
+        /// Closing the form during a run aborts the worker and waits, pumping messages, until its
+        /// finally block has run, so that it no longer writes to disposed controls.
+        /// </summary>
+        private void BioColetaOp_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (sThread != null && sThread.IsAlive)
+            {
+                sThread.Abort();
+                while (!sThread.Join(10))
+                    Application.DoEvents();
+            }
         }
         #region Grava log erro Bio
         /// <summary>
@@ -1105,6 +1120,7 @@ namespace LorreRa.Biometria
             this.Name = "BioColetaOp";
             this.Text = "Coleta Biometria OP";
             this.Load += new System.EventHandler(this.BioColetaOp_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BioColetaOp_FormClosing);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.groupBox1.ResumeLayout(false);
