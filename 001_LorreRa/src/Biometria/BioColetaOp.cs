@@ -84,7 +84,7 @@ namespace LorreRa.Biometria
         /// <summary>
         /// This returns the RepImetro flag of the terminal with the given IP. A null IP is searched
         /// as an empty string. If no row matches, reading rdr1[0] throws because Read returned
-        /// false.
+        /// false; the connection is closed either way.
         /// </summary>
         public bool RetornaTipoReP(string campo)
         {
@@ -95,10 +95,16 @@ namespace LorreRa.Biometria
             // "?" in the query.
             selectCommand.Parameters.AddWithValue("@ip", campo ?? "");
             OleDbDataReader rdr1 = selectCommand.ExecuteReader();
-            rdr1.Read();
-            Boolean Retorno = Convert.ToBoolean(rdr1[0]);
-            conn.Close();
-            return Retorno;
+            try
+            {
+                rdr1.Read();
+                Boolean Retorno = Convert.ToBoolean(rdr1[0]);
+                return Retorno;
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void ThreadbtEnviar_Click()
@@ -419,7 +425,9 @@ namespace LorreRa.Biometria
                                         }
                                     }
                                 }
+                                rdrColb.Close();
                             }
+                            rdrTerm.Close();
                             // The socket is disconnected after each selected group. IP_anterior is
                             // kept, so a following group that starts with the same IP reuses this
                             // SocketPG object.
@@ -668,23 +676,24 @@ namespace LorreRa.Biometria
                                             else
                                             {
                                                 AsyncWriteLine("ERRO no pedido de coleta dos templates no terminal: " + Convert.ToString(rdrTerm["IP"]) + "\r\n" + "\r\n");                                                
-                                                // This break leaves the loop over selected
-                                                // terminals, so the terminals after this one are not
-                                                // processed.
-                                                break;
+                                                // The run goes on with the next selected terminal,
+                                                // as in group mode.
+                                                rdrTerm.Close();
+                                                continue;
                                             }
                                         }
                                     }
                                     else
                                     {
                                         AsyncWriteLine("ERRO no pedido de coleta de templates do terminal: " + Convert.ToString(rdrTerm["IP"]) + "\r\n" + "\r\n");                                        
-                                        // A bad status reply also leaves the loop over selected
-                                        // terminals. In group mode the same case only writes a
-                                        // line.
-                                        break;
+                                        // A bad status reply also goes on with the next selected
+                                        // terminal, as in group mode.
+                                        rdrTerm.Close();
+                                        continue;
                                     }
                                 }
                             }
+                            rdrTerm.Close();
                         }
                     }
                 }// Fim coleta por terminal
