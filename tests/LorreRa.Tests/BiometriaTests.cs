@@ -116,6 +116,15 @@ namespace LorreRa.Tests
             }
         }
 
+        /// <summary>The INMETRO template count sent the '=' without the user's CPF.</summary>
+        [Fact]
+        public void QuantidadeDeTemplatesInmetroEnviaOCpf()
+        {
+            List<string> pedidos = TerminalQueCai("=0000");
+            Assert.Equal(5, new ClassesPublicas.clOperacoesBioOP1().stQtdeTemplates_inmetro(new ClassesPublicas.SocketPG(), IP3, new byte[1024], 1000, CPF));
+            Assert.Equal("PGREP015=\x05\x29\x98\x22\x47\x25", pedidos.Single());
+        }
+
         [Fact]
         public void CargaDosTemplatesGuardadosNormalEInmetro()
         {

@@ -61,9 +61,8 @@ namespace LorreRa.ClassesPublicas
                     entrada[ofset++]=io.convert2bcd(cpf[i*2],cpf[(i*2)+1]);
                 }
 
-                // Only the first byte ('=') is sent, so the packed CPF bytes never leave this
-                // buffer.
-                if (sock.EnviaTcp(entrada, 1) == 0)
+                // The '=' and the packed CPF bytes are sent together.
+                if (sock.EnviaTcp(entrada, ofset) == 0)
                 {
                     resultado = sock.RecebeTcp(dados, timeout);
                     if (resultado != -1)
@@ -236,8 +235,6 @@ namespace LorreRa.ClassesPublicas
                 }
                 j+=(Matricula.Length/2);
                 entrada[j++]=0;
-                // If the send fails, -3 is returned and the socket is left connected, unlike the
-                // other paths, which all disconnect.
                 if (sock.EnviaTcp(entrada,8)==0){
                     resultado=sock.RecebeTcp(dados,timeout);
                     if (resultado!=-1)
@@ -266,7 +263,13 @@ namespace LorreRa.ClassesPublicas
                     return resultado;
                 }
                 else
-                return -3;
+                {
+                    if (sock != null)
+                    {
+                        sock.Disconecta();
+                    }
+                    return -3;
+                }
             }
             else
             {
