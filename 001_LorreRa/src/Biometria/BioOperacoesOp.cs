@@ -71,6 +71,7 @@ namespace LorreRa.Biometria
                         if (!dr.HasRows)
                         {
                             tBResposta.AppendText("Grupo ID: " + "'" + System.Convert.ToString(this.DBGridGrupos.Columns["ID"].CellValue(i)) + "' Grupo: '" + System.Convert.ToString(this.DBGridGrupos.Columns["Grupo"].CellValue(i)) + "'" + ". Sem dados para carregar/coletar, verifique o grupo do colaborador com o grupo selecionado, o grupo terminal com o terminal selecionado ou o template para essa matrícula\r\n\r\n");
+                            dr.Close();
                             continue;
                         }
                         while (dr.Read())
@@ -179,7 +180,9 @@ namespace LorreRa.Biometria
                                         }
                                     }
                             }
+                            dr2.Close();
                         }
+                        dr.Close();
                     }
                 }
             }
@@ -280,6 +283,7 @@ namespace LorreRa.Biometria
                                 }
                             }
                         }
+                        dr.Close();
                     }
                 }
             }

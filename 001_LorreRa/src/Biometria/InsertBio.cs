@@ -14,9 +14,9 @@ namespace LorreRa.Biometria
             // here propagates to the caller instead of returning 0.
             bool existe = buscaDigital(icard) == 1;
             string sql = existe ? update : insert;
+            var rep = new OleDbConnection(LorreRa.Properties.Settings.Default.REPConnectionString);
             try
             {
-                var rep = new OleDbConnection(LorreRa.Properties.Settings.Default.REPConnectionString);
                 rep.Open();
                 var cmrep = new OleDbCommand(sql, rep);
                 // OleDb binds parameters by position, not name, so each branch adds them in the
@@ -43,7 +43,10 @@ namespace LorreRa.Biometria
                 return 1;
             }
             catch
-            { return 0; }
+            {
+                rep.Close();
+                return 0;
+            }
         }
 
         /// <summary>
@@ -53,9 +56,9 @@ namespace LorreRa.Biometria
         public int buscaTemplate(string icard, BioCargaOp bio)
         {
             string sql = "SELECT * FROM contdig_tsi1 WHERE (ICARD)=?";
+            var rep = new OleDbConnection(LorreRa.Properties.Settings.Default.REPConnectionString);
             try
             {
-                var rep = new OleDbConnection(LorreRa.Properties.Settings.Default.REPConnectionString);
                 rep.Open();
                 var cmrep = new OleDbCommand(sql, rep);
                 cmrep.Parameters.AddWithValue("@ICARD", icard ?? string.Empty);
@@ -75,6 +78,7 @@ namespace LorreRa.Biometria
             }
             catch
             {
+                rep.Close();
                 return 0;
             }
         }
@@ -85,9 +89,9 @@ namespace LorreRa.Biometria
         public int buscaTemplateExclui(string icard, BioExluiOp bio)
         {
             string sql = "SELECT * FROM contdig_tsi1 WHERE (ICARD)=?";
+            var rep = new OleDbConnection(LorreRa.Properties.Settings.Default.REPConnectionString);
             try
             {
-                var rep = new OleDbConnection(LorreRa.Properties.Settings.Default.REPConnectionString);
                 rep.Open();
                 var cmrep = new OleDbCommand(sql, rep);
                 cmrep.Parameters.AddWithValue("@ICARD", icard ?? string.Empty);
@@ -105,6 +109,7 @@ namespace LorreRa.Biometria
             }
             catch
             {
+                rep.Close();
                 return 0;
             }
         }
@@ -117,12 +122,18 @@ namespace LorreRa.Biometria
             // the other methods.
             var rep = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
             rep.Open();
-            var cmrep = new OleDbCommand(sql, rep);
-            cmrep.Parameters.AddWithValue("@ICARD", icard ?? string.Empty);
-            var readrep = cmrep.ExecuteReader();
-            int grava = (readrep.HasRows) ? 1 : 0;
-            rep.Close();
-            return grava;
+            try
+            {
+                var cmrep = new OleDbCommand(sql, rep);
+                cmrep.Parameters.AddWithValue("@ICARD", icard ?? string.Empty);
+                var readrep = cmrep.ExecuteReader();
+                int grava = (readrep.HasRows) ? 1 : 0;
+                return grava;
+            }
+            finally
+            {
+                rep.Close();
+            }
         }
 
 
