@@ -24,8 +24,8 @@ namespace LorreRa.Biometria
         ios io = new ios();        
         clOperacoesBioOP1 opBio = new clOperacoesBioOP1();
         /// <summary>
-        /// This is the running collection worker. It is aborted both by the Parar button and by the
-        /// worker itself at the end.
+        /// This is the running collection worker. It is aborted by the Parar button, by closing the
+        /// form and by the worker itself at the end.
         /// </summary>
         System.Threading.Thread sThread;
 
@@ -84,7 +84,7 @@ namespace LorreRa.Biometria
         /// <summary>
         /// This returns the RepImetro flag of the terminal with the given IP. A null IP is searched
         /// as an empty string. If no row matches, reading rdr1[0] throws because Read returned
-        /// false.
+        /// false; the connection is closed either way.
         /// </summary>
         public bool RetornaTipoReP(string campo)
         {
@@ -95,10 +95,16 @@ namespace LorreRa.Biometria
             // "?" in the query.
             selectCommand.Parameters.AddWithValue("@ip", campo ?? "");
             OleDbDataReader rdr1 = selectCommand.ExecuteReader();
-            rdr1.Read();
-            Boolean Retorno = Convert.ToBoolean(rdr1[0]);
-            conn.Close();
-            return Retorno;
+            try
+            {
+                rdr1.Read();
+                Boolean Retorno = Convert.ToBoolean(rdr1[0]);
+                return Retorno;
+            }
+            finally
+            {
+                conn.Close();
+            }
         }
 
         private void ThreadbtEnviar_Click()
@@ -207,9 +213,8 @@ namespace LorreRa.Biometria
                                                     {
                                                         ultimoT = true;
                                                     }
-                                                    // This loop has no exit other than the end marker or
-                                                    // an exception. A failed request only writes a line
-                                                    // and then asks again.
+                                                    // The loop ends at the end marker or at the first
+                                                    // failed request, which writes a line.
                                                     while (!ultimoT)
                                                     {
                                                         tamResposta = opBio.colListaUsuarios(sock, Convert.ToString(rdrColb["IP"]), 0, bBuffer, Properties.Settings.Default.TimeOut * 1000);
@@ -228,6 +233,7 @@ namespace LorreRa.Biometria
                                                         else
                                                         {
                                                             AsyncWriteLine("ERRO no pedido da lista de usuário do terminal: " + Convert.ToString(rdrColb["IP"]) + "\r\n" + "\r\n");                                                            
+                                                            break;
                                                         }
                                                     }
                                                 }
@@ -401,6 +407,7 @@ namespace LorreRa.Biometria
                                                         else
                                                         {
                                                             AsyncWriteLine("ERRO no pedido de coleta de templates do terminal: " + Convert.ToString(rdrColb["IP"]) + "\r\n" + "\r\n");                                                            
+                                                            break;
                                                         }
                                                     }
                                                 }
@@ -418,7 +425,9 @@ namespace LorreRa.Biometria
                                         }
                                     }
                                 }
+                                rdrColb.Close();
                             }
+                            rdrTerm.Close();
                             // The socket is disconnected after each selected group. IP_anterior is
                             // kept, so a following group that starts with the same IP reuses this
                             // SocketPG object.
@@ -500,6 +509,7 @@ namespace LorreRa.Biometria
                                                     else
                                                     {
                                                         AsyncWriteLine("ERRO no pedido dos templates no terminal: " + Convert.ToString(rdrTerm["IP"]) + "\r\n" + "\r\n");                                                        
+                                                        break;
                                                     }
                                                 }
                                             }
@@ -666,23 +676,24 @@ namespace LorreRa.Biometria
                                             else
                                             {
                                                 AsyncWriteLine("ERRO no pedido de coleta dos templates no terminal: " + Convert.ToString(rdrTerm["IP"]) + "\r\n" + "\r\n");                                                
-                                                // This break leaves the loop over selected
-                                                // terminals, so the terminals after this one are not
-                                                // processed.
-                                                break;
+                                                // The run goes on with the next selected terminal,
+                                                // as in group mode.
+                                                rdrTerm.Close();
+                                                continue;
                                             }
                                         }
                                     }
                                     else
                                     {
                                         AsyncWriteLine("ERRO no pedido de coleta de templates do terminal: " + Convert.ToString(rdrTerm["IP"]) + "\r\n" + "\r\n");                                        
-                                        // A bad status reply also leaves the loop over selected
-                                        // terminals. In group mode the same case only writes a
-                                        // line.
-                                        break;
+                                        // A bad status reply also goes on with the next selected
+                                        // terminal, as in group mode.
+                                        rdrTerm.Close();
+                                        continue;
                                     }
                                 }
                             }
+                            rdrTerm.Close();
                         }
                     }
                 }// Fim coleta por terminal
@@ -705,14 +716,16 @@ namespace LorreRa.Biometria
                     AsyncWriteLine("Falha! " + "\r\n");
                 }
                 // The worker thread must not touch the button directly. This call marshals the
-                // change to the UI thread.
-                SetControlPropertyValue(c1Button1, "Text", "Enviar");
+                // change to the UI thread. A worker stopped by Parar leaves the button alone
+                // when a new run has already started.
+                if (sThread == Thread.CurrentThread)
+                    SetControlPropertyValue(c1Button1, "Text", "Enviar");
 
                 processaErroBio(); 
                 
                 // The worker aborts itself as its last step. Nothing placed after this line would
                 // run.
-                sThread.Abort();
+                Thread.CurrentThread.Abort();
             }
         }
 
@@ -759,6 +772,19 @@ namespace LorreRa.Biometria
             terminalTableAdapter.Fill(rEPDataSet.terminal);
             gruposTableAdapter.Fill(rEPDataSet.Grupos);
             processaErroBio(); 
+        }
+        /// <summary>
+        /// Closing the form during a run aborts the worker and waits, pumping messages, until its
+        /// finally block has run, so that it no longer writes to disposed controls.
+        /// </summary>
+        private void BioColetaOp_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (sThread != null && sThread.IsAlive)
+            {
+                sThread.Abort();
+                while (!sThread.Join(10))
+                    Application.DoEvents();
+            }
         }
         #region Grava log erro Bio
         /// <summary>
@@ -1103,6 +1129,7 @@ namespace LorreRa.Biometria
             this.Name = "BioColetaOp";
             this.Text = "Coleta Biometria OP";
             this.Load += new System.EventHandler(this.BioColetaOp_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.BioColetaOp_FormClosing);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.groupBox1.ResumeLayout(false);
