@@ -88,7 +88,7 @@ namespace LorreRa.Biometria
         /// </summary>
         public bool RetornaTipoReP(string campo)
         {
-            OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            OleDbConnection conn = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
             conn.Open();
             OleDbCommand selectCommand = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", conn);
             // OleDb parameters are matched by position, not by name. This value fills the single

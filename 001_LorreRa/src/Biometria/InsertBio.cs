@@ -118,9 +118,7 @@ namespace LorreRa.Biometria
         {
             string sql = "SELECT * FROM contdig_tsi1 Where ICARD = ?";
 
-            // Uses its own connection string rather than the REPConnectionString setting used by
-            // the other methods.
-            var rep = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=DB_PASSWORD_PLACEHOLDER");
+            var rep = new OleDbConnection(LorreRa.Properties.Settings.Default.REPConnectionString);
             rep.Open();
             try
             {

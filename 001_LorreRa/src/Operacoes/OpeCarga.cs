@@ -64,10 +64,7 @@ namespace LorreRa.Operacoes
         /// </summary>
         public bool RetornaTipoReP(string campo)
         {
-            OleDbConnection conn = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;
-                                        Data Source=|DataDirectory|\REP.mdb;
-                                        Persist Security Info=True;
-                                        Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            OleDbConnection conn = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
 
             conn.Open();
 
@@ -92,10 +89,7 @@ namespace LorreRa.Operacoes
 
         public string RetornaVlrUsuario(int campo)
         {
-            OleDbConnection conn = new OleDbConnection(@"Provider=Microsoft.Jet.OLEDB.4.0;
-                                        Data Source=|DataDirectory|\REP.mdb;
-                                        Persist Security Info=True;
-                                        Jet OLEDB:Database Password=YOUR_DB_PASSWORD");
+            OleDbConnection conn = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
 
             conn.Open();
 

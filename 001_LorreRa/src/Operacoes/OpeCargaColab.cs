@@ -143,7 +143,7 @@ namespace LorreRa.Operacoes
     /// </summary>
     public bool isRepInMetro(string campo)
     {
-      OleDbConnection oleDbConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=DB_PASSWORD");
+      OleDbConnection oleDbConnection = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
       oleDbConnection.Open();
       try
       {

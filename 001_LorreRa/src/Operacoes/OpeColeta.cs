@@ -126,7 +126,7 @@ namespace LorreRa.Operacoes
         /// </summary>
         public bool RetornaTipoReP(string campo)
         {
-            OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\REP.mdb;Persist Security Info=True;Jet OLEDB:Database Password=<DB_PASSWORD>");            
+            OleDbConnection conn = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
             conn.Open();
             OleDbCommand myCommand = new OleDbCommand("Select RepImetro from `terminal` WHERE ip = ?", conn);
             myCommand.Parameters.AddWithValue("@ip", campo ?? string.Empty);
