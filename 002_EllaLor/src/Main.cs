@@ -177,10 +177,8 @@ namespace EllaLor
                                             else
                                             {
 
-                                                // The two bytes are compared as characters, so an
-                                                // error or busy reply leaves the loop as a failed read
-                                                // does.
-                                                str = string.Format("{0}{1}", (char)rx[0], (char)rx[1]);
+                                                // An error or busy reply leaves the loop as a failed
+                                                // read does.
                                                 if (str == "ER" || str == "XR")
                                                 {
                                                     NSR_ERR = true;

@@ -68,9 +68,7 @@ namespace LorreRa.Configuracoes
         public static bool verificaEsisteUsuario(string Cpf, string usuario)
         {
             Pesquisa Pesq = new Pesquisa();
-            string strconecta = Properties.Settings.Default.REPConnectionString;
-            OleDbConnection conexao = new OleDbConnection(strconecta);
-            conexao.Open();
+            OleDbConnection conexao = Pesq.connectaDB();
             string sSql = "";
             bool check = false;
 

@@ -543,7 +543,6 @@ namespace LorreRa.Operacoes
                                                                 else
                                                                 {
 
-                                                                    hqls = String.Format("{0}{1}", (char)result[0], (char)result[1]);
                                                                     if (hqls == "ER")
                                                                     {
                                                                         // An error reply ends the block loop, so the terminal is tried
@@ -1098,7 +1097,6 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                             else
                                                             {
 
-                                                                hqls = String.Format("{0}{1}", (char)result[0], (char)result[1]);
                                                                 if (hqls == "ER")
                                                                 {
                                                                     // An error reply ends the block loop, so the terminal is tried
