@@ -54,8 +54,8 @@ namespace LorreRa
             // The stream stays open because Image.FromStream needs its source stream for as long
             // as the image lives. "Logo.gif" is resolved against the working directory, and a
             // missing file throws out of Load.
-            FileStream netStream = File.OpenRead("Logo.gif");
-            this.BackgroundImage = Image.FromStream(netStream);
+            FileStream streamLogo = File.OpenRead("Logo.gif");
+            this.BackgroundImage = Image.FromStream(streamLogo);
         }
 
         public void CloseAll()
@@ -374,7 +374,7 @@ namespace LorreRa
         /// </summary>
         public string RetornaVlrUsuario(int campo)
         {
-            string strPassword = "";
+            string strValor = "";
 
             OleDbConnection ConexaoMODELO = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
             ConexaoMODELO.Open();
@@ -388,13 +388,13 @@ namespace LorreRa
 
                 OleDbDataReader dr = cmd.ExecuteReader();
                 dr.Read();
-                strPassword = Convert.ToString(dr[campo]);
+                strValor = Convert.ToString(dr[campo]);
             }
             finally
             {
                 ConexaoMODELO.Close();
             }
-            return strPassword;
+            return strValor;
         }
 
         /// <summary>

@@ -207,8 +207,8 @@ namespace LorreRa
                         this.Visible = false;
                         MainForm frm = new MainForm();
                         frm.Recebe_usuario(Convert.ToString(dataReader[0]));
-                        LorreRa.Operacoes.OpeCarga ondaForm = new OpeCarga();
-                        ondaForm.Recebe_usuario(Convert.ToString(dataReader[0]));
+                        LorreRa.Operacoes.OpeCarga frmCarga = new OpeCarga();
+                        frmCarga.Recebe_usuario(Convert.ToString(dataReader[0]));
                         sqlConn.Close();
                         // Shown modeless: under Mono, MainForm's Application.Exit inside a modal loop never ends this one.
                         frm.Show();
@@ -265,9 +265,9 @@ namespace LorreRa
         {
             lbVersao.Text = "LorreRa " + System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
             //testa se pode ser carregado mais que uma vez
-            bool bAlreadyRunning;
-            mutex = new System.Threading.Mutex(true, "LorreRa", out bAlreadyRunning);
-            if (!bAlreadyRunning)
+            bool primeiraInstancia;
+            mutex = new System.Threading.Mutex(true, "LorreRa", out primeiraInstancia);
+            if (!primeiraInstancia)
             {
                 MessageBox.Show("O Software LorreRa já esta sendo executado!");
                 Application.Exit();

@@ -170,7 +170,7 @@ namespace LorreRa.Operacoes
         int totalLinhas = DBGridGrupos.RowCount;
         // The list starts with "0" so it is never empty and every ID can be appended with a
         // leading comma, e.g. "0,3,7".
-        string text = "0";
+        string idGrupos = "0";
         string sql;
 
           int i;
@@ -182,17 +182,17 @@ namespace LorreRa.Operacoes
             {
               continue;
             }
-            text = text + "," + Convert.ToString(DBGridGrupos.Columns["ID"].CellValue(i));
+            idGrupos = idGrupos + "," + Convert.ToString(DBGridGrupos.Columns["ID"].CellValue(i));
           }
           // Total deletion uses the group query; load and delete use the per-employee query of
           // those groups.
           if (rBExclusaoTotal.Checked)
           {
-            sql = pesquisa.buscaGrupo(text);
+            sql = pesquisa.buscaGrupo(idGrupos);
           }
           else
           {
-            sql = pesquisa.buscaColaboradorGrupo(text);
+            sql = pesquisa.buscaColaboradorGrupo(idGrupos);
           }
 
         OleDbDataReader oleDbDataReader = pesquisa.buscaSemConexao(sql, oleDbConnection);
@@ -229,16 +229,16 @@ namespace LorreRa.Operacoes
           AsyncWriteLine("Final do Processo!\r\n");
         }
       }
-      catch (Exception ex2)
+      catch (Exception ex)
       {
         if (sock != null)
         {
           sock.Disconecta();
         }
         oleDbConnection.Close();
-        if (!(ex2 is ThreadAbortException))
+        if (!(ex is ThreadAbortException))
         {
-          AsyncWriteLine("Error: " + ex2.Message + " Para o IP: " + IPAtual + "\r\n - " + ex2.Message);
+          AsyncWriteLine("Error: " + ex.Message + " Para o IP: " + IPAtual + "\r\n - " + ex.Message);
         }
       }
     }
@@ -252,15 +252,15 @@ namespace LorreRa.Operacoes
         int totalLinhas = DBGridColab.RowCount;
           int i;
           // Same idea as the group list, but Matriculas are quoted: "'0','1001','1002'".
-          string text = "'0'";
+          string matriculas = "'0'";
           for (i = 0; i < totalLinhas; i++)
           {
             if (!(Convert.ToString(DBGridColab.Columns["selecionado"].CellValue(i)) != "True"))
             {
-              text = text + ",'" + DBGridColab.Columns["Matricula"].CellValue(i) + "'";
+              matriculas = matriculas + ",'" + DBGridColab.Columns["Matricula"].CellValue(i) + "'";
             }
           }
-          string sql = pesquisa.buscaColaboradorTerminal(text);
+          string sql = pesquisa.buscaColaboradorTerminal(matriculas);
           OleDbDataReader oleDbDataReader = pesquisa.buscaSemConexao(sql, oleDbConnection);
 
           if (!oleDbDataReader.HasRows)
@@ -328,15 +328,15 @@ namespace LorreRa.Operacoes
       oleDbConnection = pesquisa.connectaDB();
       try
       {
-        int rowCount = c1TrueDBGridTerminal.RowCount;
-        for (int i = 0; i < rowCount; i++)
+        int totalLinhas = c1TrueDBGridTerminal.RowCount;
+        for (int i = 0; i < totalLinhas; i++)
         {
           if (!(Convert.ToString(c1TrueDBGridTerminal.Columns["selecionado"].CellValue(i)) != "True"))
           {
-            string text = Convert.ToString(c1TrueDBGridTerminal.Columns["IP"].CellValue(i));
+            string ip = Convert.ToString(c1TrueDBGridTerminal.Columns["IP"].CellValue(i));
             // Inmetro terminals need the CPF of the logged user; without it the loop stops at the
             // first such terminal.
-            if (isRepInMetro(Convert.ToString(text)) && login.UsuarioLogado.CPF == "")
+            if (isRepInMetro(Convert.ToString(ip)) && login.UsuarioLogado.CPF == "")
             {
               AsyncWriteLine("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários: " + login.UsuarioLogado.Nome + "\r\n");
               break;
@@ -346,12 +346,12 @@ namespace LorreRa.Operacoes
               sock.Disconecta();
             }
             sock = new SocketPG();
-            int num = cgColab.conectaCargaColaborador(sock, text);
+            int retorno = cgColab.conectaCargaColaborador(sock, ip);
                     // A failed connection is logged and the loop goes on to the next selected
                     // terminal.
-                    if (num == -1)
+                    if (retorno == -1)
                     {
-                        AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + text + "\r\n");
+                        AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + ip + "\r\n");
                         if (sock != null)
                         {
                             sock.Disconecta();
@@ -367,19 +367,19 @@ namespace LorreRa.Operacoes
 
             if (rBExclusaoTotal.Checked)
             {
-              if (!isRepInMetro(Convert.ToString(text)))
+              if (!isRepInMetro(Convert.ToString(ip)))
               {
                 // Total deletion is sent as command 51 with Matricula and PIS all zeros and an
                 // empty name.
-                num = cgColab.setColaborador(sock, text, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000);
+                retorno = cgColab.setColaborador(sock, ip, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000);
               }
               else
               {
-                num = cgColab.setColaborador_inmetro(sock, text, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
+                retorno = cgColab.setColaborador_inmetro(sock, ip, 51, $"{0:000000000000}", $"{0:000000000000}", "", response, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
               }
-              if (num <= 0)
+              if (retorno <= 0)
               {
-                AsyncWriteLine("Erro na exclusão das Matriculas para o IP: " + text + "\r\n");
+                AsyncWriteLine("Erro na exclusão das Matriculas para o IP: " + ip + "\r\n");
                 break;
               }
               // The first two bytes identify the reply to the total deletion; the third byte holds
@@ -388,43 +388,42 @@ namespace LorreRa.Operacoes
               {
                 if (response[2] == 0)
                 {
-                  AsyncWriteLine("Matriculas Excluidas do IP: " + text + "\r\n");
+                  AsyncWriteLine("Matriculas Excluidas do IP: " + ip + "\r\n");
                 }
                 else if (response[2] == 1 || response[2] == 197)
                 {
-                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado não encontrado) " + text + "\r\n");
+                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado não encontrado) " + ip + "\r\n");
                 }
                 else if (response[2] == 2)
                 {
-                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado não é múltiplo de 65)  " + text + "\r\n");
+                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado não é múltiplo de 65)  " + ip + "\r\n");
                 }
                 else if (response[2] == 3)
                 {
-                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado vazio)  " + text + "\r\n");
+                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado vazio)  " + ip + "\r\n");
                 }
                 else if (response[2] == 4)
                 {
-                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado não foi aberto)  " + text + "\r\n");
+                  AsyncWriteLine("Exclusão com ERRO (Arquivo a ser deletado não foi aberto)  " + ip + "\r\n");
                 }
               }
               else
               {
                 if (response[0] == 88 && response[1] == 82 && response[2] == 69 && response[3] == 80 && response[4] == 32 && response[5] == 79 && response[6] == 67 && response[7] == 85 && response[8] == 80 && response[9] == 65 && response[10] == 68 && response[11] == 79)
                 {
-                  AsyncWriteLine("Erro REP OCUPADO - na exclusão das Matriculas para o IP: " + text + "\r\n");
+                  AsyncWriteLine("Erro REP OCUPADO - na exclusão das Matriculas para o IP: " + ip + "\r\n");
                   // A busy terminal is logged and skipped, while any other reply stops the loop
                   // over terminals.
                   continue;
                 }
-                AsyncWriteLine("Erro na exclusão das Matriculas para o IP: " + text + "\r\n");
+                AsyncWriteLine("Erro na exclusão das Matriculas para o IP: " + ip + "\r\n");
                 break;
               }
               continue;
             }
           }
         }
-        // This is the local row count of the terminal grid, not the field of the same name.
-        if (rowCount != 0)
+        if (totalLinhas != 0)
         {
           AsyncWriteLine("Final do Processo!\r\n");
         }
@@ -459,11 +458,11 @@ namespace LorreRa.Operacoes
             oleDbConnection.Close();
           }
         }
-        catch (Exception ex2)
+        catch (Exception ex)
         {
-          if (!(ex2 is ThreadAbortException))
+          if (!(ex is ThreadAbortException))
           {
-            AsyncWriteLine("Error: " + ex2.Message + " Para o IP: " + IPAtual + "\r\n - " + ex2.Message);
+            AsyncWriteLine("Error: " + ex.Message + " Para o IP: " + IPAtual + "\r\n - " + ex.Message);
           }
         }
       }
@@ -609,8 +608,8 @@ namespace LorreRa.Operacoes
 
     private void processarColaboradores(OleDbDataReader resposta)
     {
-      byte[] array = new byte[20];
-      bool flag = false;
+      byte[] response = new byte[20];
+      bool falhaConexao = false;
       IPAtual = "000.000.000.000";
       while (resposta.Read())
       {
@@ -660,7 +659,7 @@ namespace LorreRa.Operacoes
                     // open batch.
                     rowCount--;
                   }
-                  flag = true;
+                  falhaConexao = true;
                   if (sock != null)
                   {
                     sock.Disconecta();
@@ -674,7 +673,7 @@ namespace LorreRa.Operacoes
                 else
                 {
                   AsyncWriteLine(IPAtual + " Conectado \r\n");
-                  flag = false;
+                  falhaConexao = false;
                 }
                 if (!radioButtonDeletar.Checked && empregadoList.Count != 0)
                 {
@@ -711,7 +710,7 @@ namespace LorreRa.Operacoes
                 if (ret < 0)
                 {
                   AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + Convert.ToString(resposta["IP"]) + "\r\n");
-                  flag = true;
+                  falhaConexao = true;
                   if (sock != null)
                   {
                     sock.Disconecta();
@@ -724,12 +723,12 @@ namespace LorreRa.Operacoes
                 }
                 else
                 {
-                  flag = false;
+                  falhaConexao = false;
                 }
               }
-              catch (Exception ex2)
+              catch (Exception ex)
               {
-                AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + Convert.ToString(resposta["IP"]) + "\r\n - " + ex2.Message);
+                AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + Convert.ToString(resposta["IP"]) + "\r\n - " + ex.Message);
               }
             }
 
@@ -765,7 +764,7 @@ namespace LorreRa.Operacoes
               if (ret < 0)
               {
                 AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + Convert.ToString(resposta["IP"]) + "\r\n");
-                flag = true;
+                falhaConexao = true;
                 if (sock != null)
                 {
                   sock.Disconecta();
@@ -779,12 +778,12 @@ namespace LorreRa.Operacoes
               else
               {
                 AsyncWriteLine(IPAtual + " Conectado \r\n");
-                flag = false;
+                falhaConexao = false;
               }
             }
-            catch (Exception ex3)
+            catch (Exception ex)
             {
-              AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + Convert.ToString(resposta["IP"]) + "\r\n - " + ex3.Message);
+              AsyncWriteLine("FALHA NA CONEXÃO COM O TERMINAL " + Convert.ToString(resposta["IP"]) + "\r\n - " + ex.Message);
             }
           }
 
@@ -793,23 +792,23 @@ namespace LorreRa.Operacoes
           empregadoList.Clear();
         }
         isInMetro = isRepInMetro(Convert.ToString(resposta["IP"]));
-        // flag marks a terminal whose connection failed; while rows of that same IP keep coming,
+        // falhaConexao marks a terminal whose connection failed; while rows of that same IP keep coming,
         // it stays set and those rows are skipped.
         if (IPAtual == Convert.ToString(resposta["IP"]))
         {
-          if (flag)
+          if (falhaConexao)
           {
-            flag = true;
+            falhaConexao = true;
           }
         }
         else
         {
-          flag = false;
+          falhaConexao = false;
         }
 
         // When loading, the rows of an Inmetro terminal are buffered and sent in one list; other
         // terminals get one setColaborador call per row with command 49.
-        if (radioButtonCarregar.Checked && !flag)
+        if (radioButtonCarregar.Checked && !falhaConexao)
         {
                 // Rows missing Matricula, PIS or Nome are skipped silently, with no log line.
                 if (resposta["Matricula"] != DBNull.Value && resposta["PIS"] != DBNull.Value && resposta["Nome"] != DBNull.Value)
@@ -822,13 +821,13 @@ namespace LorreRa.Operacoes
                     {
                         // Matricula and PIS are padded with zeros to 12 digits, e.g. 4521 becomes
                         // "000000004521"; accents are removed from the name before it is sent.
-                        ret = cgColab.setColaborador(sock, Convert.ToString(resposta["IP"]), 49, $"{Convert.ToInt64(resposta["Matricula"]):000000000000}", $"{Convert.ToInt64(resposta["PIS"]):000000000000}", UnicodeToAnsi.RemoveAccents(Convert.ToString(resposta["Nome"])), array, Settings.Default.TimeOut * 1000);
+                        ret = cgColab.setColaborador(sock, Convert.ToString(resposta["IP"]), 49, $"{Convert.ToInt64(resposta["Matricula"]):000000000000}", $"{Convert.ToInt64(resposta["PIS"]):000000000000}", UnicodeToAnsi.RemoveAccents(Convert.ToString(resposta["Nome"])), response, Settings.Default.TimeOut * 1000);
 
                         // A reply is only treated as an answer to this command when its first two
                         // bytes match; anything else is logged as a load error for that Matricula.
-                        if (array[0] == 104 && array[1] == 49)
+                        if (response[0] == 104 && response[1] == 49)
                         {
-                            if (array[2] == 0)
+                            if (response[2] == 0)
                             {
                                 // This branch runs only when loading is selected, so the "Apagada"
                                 // message here does not appear.
@@ -841,7 +840,7 @@ namespace LorreRa.Operacoes
                                     AsyncWriteLine("Matricula: " + Convert.ToString(resposta["Matricula"]) + " Carregada no IP: " + Convert.ToString(resposta["IP"]) + "\r\n");
                                 }
                             }
-                            else if (array[2] == 1)
+                            else if (response[2] == 1)
                             {
                                 AsyncWriteLine("Carga Com ERRO - Matricula: " + Convert.ToString(resposta["Matricula"]) + " Para o IP: " + Convert.ToString(resposta["IP"]) + "\r\n");
                             }
@@ -857,20 +856,20 @@ namespace LorreRa.Operacoes
 
         // Deletion sends command 50 row by row to every terminal, Inmetro ones included, using the
         // variant that also passes the logged user's CPF.
-        if (radioButtonDeletar.Checked && !flag && resposta["Matricula"] != DBNull.Value && resposta["PIS"] != DBNull.Value && resposta["Nome"] != DBNull.Value)
+        if (radioButtonDeletar.Checked && !falhaConexao && resposta["Matricula"] != DBNull.Value && resposta["PIS"] != DBNull.Value && resposta["Nome"] != DBNull.Value)
         {
           isInMetro = isRepInMetro(Convert.ToString(resposta["IP"]));
           if (!isInMetro)
           {
-            ret = cgColab.setColaborador(sock, Convert.ToString(resposta["IP"]), 50, $"{Convert.ToInt64(resposta["Matricula"]):000000000000}", $"{Convert.ToInt64(resposta["PIS"]):000000000000}", Convert.ToString(resposta["Nome"]), array, Settings.Default.TimeOut * 1000);
+            ret = cgColab.setColaborador(sock, Convert.ToString(resposta["IP"]), 50, $"{Convert.ToInt64(resposta["Matricula"]):000000000000}", $"{Convert.ToInt64(resposta["PIS"]):000000000000}", Convert.ToString(resposta["Nome"]), response, Settings.Default.TimeOut * 1000);
           }
           else
           {
-            ret = cgColab.setColaborador_inmetro(sock, Convert.ToString(resposta["IP"]), 50, $"{Convert.ToInt64(resposta["Matricula"]):000000000000}", $"{Convert.ToInt64(resposta["PIS"]):000000000000}", Convert.ToString(resposta["Nome"]), array, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
+            ret = cgColab.setColaborador_inmetro(sock, Convert.ToString(resposta["IP"]), 50, $"{Convert.ToInt64(resposta["Matricula"]):000000000000}", $"{Convert.ToInt64(resposta["PIS"]):000000000000}", Convert.ToString(resposta["Nome"]), response, Settings.Default.TimeOut * 1000, login.UsuarioLogado.CPF);
           }
-          if (array[0] == 106 && array[1] == 49)
+          if (response[0] == 106 && response[1] == 49)
           {
-            if (array[2] == 0)
+            if (response[2] == 0)
             {
               if (!radioButtonCarregar.Checked)
               {
@@ -881,16 +880,16 @@ namespace LorreRa.Operacoes
                 AsyncWriteLine("Matricula: " + Convert.ToString(resposta["Matricula"]) + " Carregada no IP: " + Convert.ToString(resposta["IP"]) + "\r\n");
               }
             }
-            else if (array[2] == 1)
+            else if (response[2] == 1)
             {
               AsyncWriteLine("Exclusão com ERRO - Matricula: " + Convert.ToString(resposta["Matricula"]) + " Para o IP: " + Convert.ToString(resposta["IP"]) + "\r\n");
             }
-            else if (array[2] == 2)
+            else if (response[2] == 2)
             {
               AsyncWriteLine("Exclusão interrompida por REP estar ocupado - Matricula: " + Convert.ToString(resposta["Matricula"]) + " Para o IP: " + Convert.ToString(resposta["IP"]) + "\r\n");
             }
           }
-          else if (array[0] == 88 && array[1] == 82 && array[2] == 69 && array[3] == 80 && array[4] == 32 && array[5] == 79 && array[6] == 67 && array[7] == 85 && array[8] == 80 && array[9] == 65 && array[10] == 68 && array[11] == 79)
+          else if (response[0] == 88 && response[1] == 82 && response[2] == 69 && response[3] == 80 && response[4] == 32 && response[5] == 79 && response[6] == 67 && response[7] == 85 && response[8] == 80 && response[9] == 65 && response[10] == 68 && response[11] == 79)
           {
             AsyncWriteLine("Erro: REP OCUPADO - Matricula: " + Convert.ToString(resposta["Matricula"]) + " Para o IP: " + Convert.ToString(resposta["IP"]) + "\r\n");
           }
@@ -902,11 +901,11 @@ namespace LorreRa.Operacoes
       }
       // After the last row the final terminal still has an open batch, so the end-of-list command
       // is sent here; the Inmetro load batch is closed by the callers instead.
-      if (!isInMetro && radioButtonCarregar.Checked && !flag)
+      if (!isInMetro && radioButtonCarregar.Checked && !falhaConexao)
       {
         cgColab.fimListaColaborador(sock, 49, Settings.Default.TimeOut * 1000);
       }
-      if (radioButtonDeletar.Checked && !flag)
+      if (radioButtonDeletar.Checked && !falhaConexao)
       {
         cgColab.fimListaColaborador(sock, 50, Settings.Default.TimeOut * 1000);
       }

@@ -35,7 +35,7 @@ namespace LorreRa.Operacoes
             InitializeComponent();
             // A placeholder thread is created so sThread is never null when FormClosing checks
             // IsAlive. It is not started here.
-            sThread = new Thread(oudbtEnviar_Click);
+            sThread = new Thread(ThreadbtEnviar_Click);
         }
 
         private void OpeColeta_Load(object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace LorreRa.Operacoes
                 tBResposta.Clear();
                 // A Thread cannot be started twice, so each run gets a new one.
                 finaliza = true;
-                sThread = new Thread(oudbtEnviar_Click);
+                sThread = new Thread(ThreadbtEnviar_Click);
                 sThread.Start();                            
                 btEnviar.Text = "Parar";
                 radioButtonData.Enabled = false;
@@ -144,7 +144,7 @@ namespace LorreRa.Operacoes
             }
         }
 
-        private void oudbtEnviar_Click()
+        private void ThreadbtEnviar_Click()
         {
             int linhas;
             OleDbDataReader dtrTerminais, dtrAcesso;
@@ -166,7 +166,7 @@ namespace LorreRa.Operacoes
             sock = new SocketPG();
             bool gravacao;
             string dataI, dataF;
-            int off = 0;
+            int motivoExibido = 0;
             dataI = dataF = "";
             conn = pesquisa.connectaDB();
             try
@@ -278,17 +278,17 @@ namespace LorreRa.Operacoes
                                                         io.memset(CharArray, 0, '\0', 350);
                                                         decoder.GetChars(result, 0, aux - 2, CharArray, 0);
 
-                                                        String contextBefore = new String(CharArray);
+                                                        String cabecalho = new String(CharArray);
                                                         // Skips the first 4 decoded characters and keeps aux
                                                         // characters after them. This only fits inside the
                                                         // 350-char buffer while aux is at most 346. Decoding
                                                         // stops at aux - 2, so the tail of the kept text is
                                                         // the fill written by memset.
-                                                        contextBefore = contextBefore.Substring(4, aux);
+                                                        cabecalho = cabecalho.Substring(4, aux);
                                                         // The fixed 8-digit placeholder in the header is
                                                         // replaced with today's date in ddMMyyyy form, so
                                                         // the header carries the collection date.
-                                                        contextBefore = contextBefore.Replace("01010001", DateTime.Now.ToString("ddMMyyyy"));
+                                                        cabecalho = cabecalho.Replace("01010001", DateTime.Now.ToString("ddMMyyyy"));
                                                         do
                                                         {
                                                             // Resetting the retry counter on every block means a
@@ -309,19 +309,19 @@ namespace LorreRa.Operacoes
                                                                     io.memset(CharArray, 0, ' ', 350);
                                                                     decoder.GetChars(result, 0, aux - 2, CharArray, 0);
 
-                                                                    String contextAfter = new String(CharArray);
+                                                                    String registro = new String(CharArray);
                                                                     // Drops the first decoded character and keeps aux -
                                                                     // 3 after it. With aux - 2 bytes decoded, this also
                                                                     // drops the last decoded character. Example: aux =
                                                                     // 40 decodes 38 characters and keeps characters 1
                                                                     // through 37. Offsets 0–8 of the result are then the
                                                                     // record NSR and offset 9 is the record type.
-                                                                    contextAfter = contextAfter.Substring(1, aux - 3);
+                                                                    registro = registro.Substring(1, aux - 3);
                                                                     if (gravacao)
-                                                                        contextBefore = contextBefore.Substring(0, 201) + contextAfter.Substring(10, 8) + contextBefore.Substring(209, 20);
+                                                                        cabecalho = cabecalho.Substring(0, 201) + registro.Substring(10, 8) + cabecalho.Substring(209, 20);
                                                                     else
                                                                     {
-                                                                        textoStatus = "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + Convert.ToString(contextAfter.Substring(0, 9));                                                                        
+                                                                        textoStatus = "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + Convert.ToString(registro.Substring(0, 9));                                                                        
                                                                         SetControlPropertyValue(txStatus, "Text", textoStatus);
                                                                     }
 
@@ -342,39 +342,39 @@ namespace LorreRa.Operacoes
                                                                                 {
                                                                                     File.Delete(Convert.ToString(dtrAcesso["TotalAFD"]));
                                                                                 }
-                                                                                insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), "000" + contextBefore);
+                                                                                insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), "000" + cabecalho);
                                                                                 gravacao = false;
                                                                             }
                                                                         }
                                                                         else if (gravacao)
                                                                         {
-                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + cabecalho);
                                                                             gravacao = false;
                                                                         }
                                                                         // Offset 9 of the record is its type. A type is
                                                                         // counted only when its setting flag is on, so
                                                                         // disabling a flag removes that type from the
                                                                         // trailer count but not from the file.
-                                                                        if (contextAfter[9] == '2' && Settings.Default.AFDempregador)
+                                                                        if (registro[9] == '2' && Settings.Default.AFDempregador)
                                                                             ai += 1;
-                                                                        else if (contextAfter[9] == '3' && Settings.Default.AFDmarcacao)
+                                                                        else if (registro[9] == '3' && Settings.Default.AFDmarcacao)
                                                                             af += 1;
-                                                                        else if (contextAfter[9] == '4' && Settings.Default.AFDdatahora)
+                                                                        else if (registro[9] == '4' && Settings.Default.AFDdatahora)
                                                                             sa += 1;
-                                                                        else if (contextAfter[9] == '5' && Settings.Default.AFDempregado)
+                                                                        else if (registro[9] == '5' && Settings.Default.AFDempregado)
                                                                             em += 1;
 
                                                                         if (!Settings.Default.flgArqUnic)
-                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), contextAfter);
+                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), registro);
                                                                         else
-                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, registro);
 
                                                                         // Remembers the NSR of the last record received. A
                                                                         // retry after a dropped connection then restarts the
                                                                         // total collection from this point. gravacao is
                                                                         // already false by then, so the file is not deleted
                                                                         // and rewritten.
-                                                                        nsrAcess = contextAfter.Substring(0, 9);
+                                                                        nsrAcess = registro.Substring(0, 9);
                                                                     }
                                                                     else
                                                                     {
@@ -391,7 +391,7 @@ namespace LorreRa.Operacoes
                                                                                     {
                                                                                         if (File.Exists(Convert.ToString(dtrAcesso["ParcialAFD"])))
                                                                                         {
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"] + "tmp"), "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"] + "tmp"), "000" + cabecalho);
                                                                                             // The header goes to a separate "tmp" file and
                                                                                             // juntaArquivo merges it with the existing file. The
                                                                                             // counters are passed by ref so the merge can carry
@@ -402,7 +402,7 @@ namespace LorreRa.Operacoes
                                                                                             insert.logGravaTrailer(Convert.ToString(dtrAcesso["ParcialAFD"]), Convert.ToString(dtrAcesso["IP"]), ai, em, sa, af, 1);
                                                                                         }
                                                                                         else
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), "000" + cabecalho);
                                                                                     }
                                                                                     gravacao = false;
                                                                                 }
@@ -412,12 +412,12 @@ namespace LorreRa.Operacoes
                                                                                     {
                                                                                         if (File.Exists(Settings.Default.localArqUnic))
                                                                                         {
-                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic + "tmp", "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic + "tmp", "000" + cabecalho);
                                                                                             insert.juntaArquivo(Settings.Default.localArqUnic, ref ai, ref em, ref sa, ref af);
                                                                                             insert.logGravaTrailer(Settings.Default.localArqUnic, Convert.ToString(dtrAcesso["IP"]), ai, em, sa, af, 1);
                                                                                         }
                                                                                         else
-                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + cabecalho);
                                                                                     }
                                                                                     gravacao = false;
                                                                                 }
@@ -427,15 +427,15 @@ namespace LorreRa.Operacoes
                                                                             // this terminal code are skipped, so rerunning an
                                                                             // incremental collection does not duplicate lines or
                                                                             // rows.
-                                                                            if (insert.iBuscaNSR(contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"])) == 0)
+                                                                            if (insert.iBuscaNSR(registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"])) == 0)
                                                                             {
-                                                                                if (contextAfter[9] == '2' && Settings.Default.AFDempregador)
+                                                                                if (registro[9] == '2' && Settings.Default.AFDempregador)
                                                                                     ai += 1;
-                                                                                else if (contextAfter[9] == '3' && Settings.Default.AFDmarcacao)
+                                                                                else if (registro[9] == '3' && Settings.Default.AFDmarcacao)
                                                                                     af += 1;
-                                                                                else if (contextAfter[9] == '4' && Settings.Default.AFDdatahora)
+                                                                                else if (registro[9] == '4' && Settings.Default.AFDdatahora)
                                                                                     sa += 1;
-                                                                                else if (contextAfter[9] == '5' && Settings.Default.AFDempregado)
+                                                                                else if (registro[9] == '5' && Settings.Default.AFDempregado)
                                                                                     em += 1;
 
                                                                                 if (!Settings.Default.flgArqUnic)
@@ -446,16 +446,16 @@ namespace LorreRa.Operacoes
                                                                                         // file. Type 1 only inserts, and type 2 only
                                                                                         // appends.
                                                                                         case 0: //banco e arquivo
-                                                                                            insert.InsereColeta(contextAfter, contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), contextAfter);
+                                                                                            insert.InsereColeta(registro, registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
+                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), registro);
 
                                                                                             break;
                                                                                         case 1://banco
-                                                                                            insert.InsereColeta(contextAfter, contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
+                                                                                            insert.InsereColeta(registro, registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
 
                                                                                             break;
                                                                                         case 2://arquivo                                                                                            
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), contextAfter);
+                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), registro);
                                                                                             break;
                                                                                         default:
                                                                                             break;
@@ -466,16 +466,16 @@ namespace LorreRa.Operacoes
                                                                                     switch (tipoColetaInc)
                                                                                     {
                                                                                         case 0: //banco e arquivo
-                                                                                            insert.InsereColeta(contextAfter, contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
-                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                                            insert.InsereColeta(registro, registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
+                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, registro);
 
                                                                                             break;
                                                                                         case 1://banco
-                                                                                            insert.InsereColeta(contextAfter, contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
+                                                                                            insert.InsereColeta(registro, registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
 
                                                                                             break;
                                                                                         case 2://arquivo                                                                                            
-                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, registro);
                                                                                             break;
                                                                                         default:
                                                                                             break;
@@ -498,27 +498,27 @@ namespace LorreRa.Operacoes
                                                                                     {
                                                                                         File.Delete(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt");                  
                                                                                     }
-                                                                                    insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", "000" + contextBefore);
+                                                                                    insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", "000" + cabecalho);
                                                                                     gravacao = false;
                                                                                 }
                                                                             }
                                                                             else if (gravacao)
                                                                             {
-                                                                                insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                                insert.gravaArquivo(Settings.Default.localArqUnic, "000" + cabecalho);
                                                                                 gravacao = false;
                                                                             }
-                                                                            if (contextAfter[9] == '2' && Settings.Default.AFDempregador)
+                                                                            if (registro[9] == '2' && Settings.Default.AFDempregador)
                                                                                 ai += 1;
-                                                                            else if (contextAfter[9] == '3' && Settings.Default.AFDmarcacao)
+                                                                            else if (registro[9] == '3' && Settings.Default.AFDmarcacao)
                                                                                 af += 1;
-                                                                            else if (contextAfter[9] == '4' && Settings.Default.AFDdatahora)
+                                                                            else if (registro[9] == '4' && Settings.Default.AFDdatahora)
                                                                                 sa += 1;
-                                                                            else if (contextAfter[9] == '5' && Settings.Default.AFDempregado)
+                                                                            else if (registro[9] == '5' && Settings.Default.AFDempregado)
                                                                                 em += 1;
                                                                             if (!Settings.Default.flgArqUnic)
-                                                                                insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", contextAfter);
+                                                                                insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", registro);
                                                                             else
-                                                                                insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                                insert.gravaArquivo(Settings.Default.localArqUnic, registro);
                                                                         }
                                                                     }
                                                                     // Marks that at least one record arrived. Without it
@@ -530,11 +530,11 @@ namespace LorreRa.Operacoes
                                                                 {
                                                                     AsyncWriteLine(@"Terminal " + Convert.ToString(dtrAcesso["IP"]) + @" Ocupado!
 ");
-                                                                    // off = 1 marks that a specific reason was already
+                                                                    // motivoExibido = 1 marks that a specific reason was already
                                                                     // shown. The generic failure message on the last
-                                                                    // attempt is then suppressed, and off is cleared
+                                                                    // attempt is then suppressed, and motivoExibido is cleared
                                                                     // again there.
-                                                                    off = 1;
+                                                                    motivoExibido = 1;
                                                                     erroSocket = false;
                                                                     aux = -1;
                                                                     if (sock != null)
@@ -561,7 +561,7 @@ namespace LorreRa.Operacoes
                                                                         {
                                                                             AsyncWriteLine(@"Terminal " + Convert.ToString(dtrAcesso["IP"]) + @" sem dados!
 ");
-                                                                            off = 1;
+                                                                            motivoExibido = 1;
                                                                             erroSocket = false;
                                                                             aux = -1;
                                                                             if (sock != null)
@@ -692,19 +692,19 @@ namespace LorreRa.Operacoes
                                                 // Set once the failure message has been shown, so
                                                 // the same terminal does not also get a success
                                                 // message below.
-                                                bool first = false;
+                                                bool falhaExibida = false;
                                                 // Trailers and messages are written only on the last
                                                 // allowed attempt. Earlier failed attempts fall
                                                 // through to a new connection without touching the
                                                 // file.
                                                 if (x >= repeticoes - 1)
                                                 {
-                                                    if (off == 0)
+                                                    if (motivoExibido == 0)
                                                     {
                                                         AsyncWriteLine(Environment.NewLine + "Coleta interompida ou falha de comunicação com o terminal IP : " + Convert.ToString(dtrAcesso["IP"]) + Environment.NewLine + Environment.NewLine);
-                                                        first = true;
+                                                        falhaExibida = true;
                                                     }
-                                                    off = 0;
+                                                    motivoExibido = 0;
 
                                                     if (radioButtonIncremental.Checked)
                                                     {
@@ -722,7 +722,7 @@ namespace LorreRa.Operacoes
                                                                 }
                                                                 if (!finaliza)
                                                                     AsyncWriteLine(Environment.NewLine + "Coleta interompida terminal: " + Convert.ToString(dtrAcesso["IP"]) + "!" + Environment.NewLine + Environment.NewLine);
-                                                                else if (!first)
+                                                                else if (!falhaExibida)
                                                                     AsyncWriteLine("Terminal: " + Convert.ToString(dtrAcesso["IP"]) + " coletado com sucesso!" + Environment.NewLine + Environment.NewLine);
                                                                 if (sock != null)
                                                                     sock.Disconecta();
@@ -761,14 +761,14 @@ namespace LorreRa.Operacoes
                                         }
                                         else if (x >= repeticoes - 1)
                                         {
-                                            if (off == 0)
+                                            if (motivoExibido == 0)
                                             {
                                                 AsyncWriteLine(@"
 Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToString(dtrAcesso["IP"]) + @"
 
 ");
                                             }
-                                            off = 0;
+                                            motivoExibido = 0;
                                             if (sock != null)
                                                 sock.Disconecta();
                                         }
@@ -858,7 +858,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                         hqls = Convert.ToString((char)result[0]) + Convert.ToString((char)result[1]);
                                         io.memset(CharArray, 0, '\0', 350);
                                         decoder.GetChars(result, 0, aux, CharArray, 0);
-                                        String contextBefore = new String(CharArray);
+                                        String cabecalho = new String(CharArray);
                                         if (hqls == "0[" || hqls == "1[" || hqls == "2[" || hqls == "9[")
                                         {
                                             aux = stcoleta.primeiraVez(sock, Convert.ToString(dtrAcesso["IP"]), result, Settings.Default.TimeOut * 1000);
@@ -870,14 +870,14 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                     io.memset(CharArray, 0, '\0', 350);
                                                     decoder.GetChars(result, 0, aux - 2, CharArray, 0);
 
-                                                    contextBefore = new String(CharArray);
+                                                    cabecalho = new String(CharArray);
                                                     // Skips the first 4 decoded characters and keeps aux
                                                     // characters after them. This only fits inside the
                                                     // 350-char buffer while aux is at most 346.
-                                                    contextBefore = contextBefore.Substring(4, aux);
+                                                    cabecalho = cabecalho.Substring(4, aux);
                                                     // The fixed 8-digit placeholder in the header is
                                                     // replaced with today's date in ddMMyyyy form.
-                                                    contextBefore = contextBefore.Replace("01010001", DateTime.Now.ToString("ddMMyyyy"));
+                                                    cabecalho = cabecalho.Replace("01010001", DateTime.Now.ToString("ddMMyyyy"));
                                                     do
                                                     {
                                                         // Resetting the retry counter on every block means a
@@ -896,17 +896,17 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                 io.memset(CharArray, 0, '\0', 350);
                                                                 decoder.GetChars(result, 0, aux - 2, CharArray, 0);
 
-                                                                String contextAfter = new String(CharArray);
+                                                                String registro = new String(CharArray);
                                                                 // Drops the first decoded character and keeps aux -
                                                                 // 3 after it. Offsets 0–8 of the result are the
                                                                 // record NSR and offset 9 is the record type.
-                                                                contextAfter = contextAfter.Substring(1, aux - 3);
+                                                                registro = registro.Substring(1, aux - 3);
 
                                                                 if (gravacao)
-                                                                    contextBefore = contextBefore.Substring(0, 201) + contextAfter.Substring(10, 8) + contextBefore.Substring(209, 20);
+                                                                    cabecalho = cabecalho.Substring(0, 201) + registro.Substring(10, 8) + cabecalho.Substring(209, 20);
                                                                 else
                                                                 {
-                                                                    textoStatus = "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + Convert.ToString(contextAfter.Substring(0, 9));
+                                                                    textoStatus = "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + Convert.ToString(registro.Substring(0, 9));
                                                                     SetControlPropertyValue(txStatus, "Text", textoStatus);
                                                                 }
                                                                 if (radioButtonTotal.Checked)
@@ -922,36 +922,36 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                             {
                                                                                 File.Delete(Convert.ToString(dtrAcesso["TotalAFD"]));
                                                                             }
-                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), "000" + contextBefore);
+                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), "000" + cabecalho);
                                                                         }
                                                                         else
-                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + cabecalho);
 
                                                                         gravacao = false;
                                                                     }
                                                                     // Offset 9 of the record is its type. A type is
                                                                     // counted only when its setting flag is on. Type 6
                                                                     // is counted into ev in this branch.
-                                                                    if (contextAfter[9] == '2' && Settings.Default.AFDempregador)
+                                                                    if (registro[9] == '2' && Settings.Default.AFDempregador)
                                                                         ai += 1;
-                                                                    else if (contextAfter[9] == '3' && Settings.Default.AFDmarcacao)
+                                                                    else if (registro[9] == '3' && Settings.Default.AFDmarcacao)
                                                                         af += 1;
-                                                                    else if (contextAfter[9] == '4' && Settings.Default.AFDdatahora)
+                                                                    else if (registro[9] == '4' && Settings.Default.AFDdatahora)
                                                                         sa += 1;
-                                                                    else if (contextAfter[9] == '5' && Settings.Default.AFDempregado)
+                                                                    else if (registro[9] == '5' && Settings.Default.AFDempregado)
                                                                         em += 1;
-                                                                    else if (contextAfter[9] == '6' && Settings.Default.AFDeventosSensiveis)
+                                                                    else if (registro[9] == '6' && Settings.Default.AFDeventosSensiveis)
                                                                         ev += 1;
 
                                                                     if (!Settings.Default.flgArqUnic)
-                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), contextAfter);
+                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["TotalAFD"]), registro);
                                                                     else
-                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, registro);
 
                                                                     // Remembers the NSR of the last record received, so
                                                                     // a retry resumes from here instead of rewriting the
                                                                     // file from the start.
-                                                                    nsrAcess = contextAfter.Substring(0, 9);
+                                                                    nsrAcess = registro.Substring(0, 9);
                                                                 }
                                                                 else
                                                                 {
@@ -970,7 +970,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                                     {
                                                                                         if (File.Exists(Convert.ToString(dtrAcesso["ParcialAFD"])))
                                                                                         {
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"] + "tmp"), "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"] + "tmp"), "000" + cabecalho);
                                                                                             // The header goes to a separate "tmp" file and
                                                                                             // juntaArquivo merges it with the existing file. The
                                                                                             // counters are passed by ref so existing counts can
@@ -979,10 +979,10 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                                             insert.logGravaTrailer(Convert.ToString(dtrAcesso["ParcialAFD"]), Convert.ToString(dtrAcesso["IP"]), ai, em, sa, af, 1);
                                                                                         }
                                                                                         else
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), "000" + cabecalho);
                                                                                     }
                                                                                     else
-                                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), "000" + contextBefore);
+                                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), "000" + cabecalho);
                                                                                 }
                                                                                 else
                                                                                 {
@@ -990,15 +990,15 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                                     {
                                                                                         if (File.Exists(Settings.Default.localArqUnic))
                                                                                         {
-                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic + "tmp", "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic + "tmp", "000" + cabecalho);
                                                                                             insert.juntaArquivo(Settings.Default.localArqUnic, ref ai, ref em, ref sa, ref af);
                                                                                             insert.logGravaTrailer(Settings.Default.localArqUnic, Convert.ToString(dtrAcesso["IP"]), ai, em, sa, af, 1);
                                                                                         }
                                                                                         else
-                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "000" + cabecalho);
                                                                                     }
                                                                                     else
-                                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, "000" + cabecalho);
                                                                                 }
                                                                             }
                                                                             gravacao = false;
@@ -1006,17 +1006,17 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                         // Only records for which iBuscaNSR returns 0 are
                                                                         // counted and written, so rerunning does not
                                                                         // duplicate lines or rows.
-                                                                        if (insert.iBuscaNSR(contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"])) == 0)
+                                                                        if (insert.iBuscaNSR(registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"])) == 0)
                                                                         {
-                                                                            if (contextAfter[9] == '2' && Settings.Default.AFDempregador)
+                                                                            if (registro[9] == '2' && Settings.Default.AFDempregador)
                                                                                 ai += 1;
-                                                                            else if (contextAfter[9] == '3' && Settings.Default.AFDmarcacao)
+                                                                            else if (registro[9] == '3' && Settings.Default.AFDmarcacao)
                                                                                 af += 1;
-                                                                            else if (contextAfter[9] == '4' && Settings.Default.AFDdatahora)
+                                                                            else if (registro[9] == '4' && Settings.Default.AFDdatahora)
                                                                                 sa += 1;
-                                                                            else if (contextAfter[9] == '5' && Settings.Default.AFDempregado)
+                                                                            else if (registro[9] == '5' && Settings.Default.AFDempregado)
                                                                                 em += 1;
-                                                                            else if (contextAfter[9] == '6' && Settings.Default.AFDeventosSensiveis)
+                                                                            else if (registro[9] == '6' && Settings.Default.AFDeventosSensiveis)
                                                                                 ev += 1;
                                                                             // Type 0 inserts the row and appends the line. Type
                                                                             // 1 only inserts, and type 2 only appends. The
@@ -1024,21 +1024,21 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                             switch (tipoColetaInc)
                                                                             {
                                                                                 case 0: //banco e arquivo
-                                                                                    insert.InsereColeta(contextAfter, contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
+                                                                                    insert.InsereColeta(registro, registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
                                                                                     if (!Settings.Default.flgArqUnic)
-                                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), contextAfter);
+                                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), registro);
                                                                                     else
-                                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, registro);
 
                                                                                     break;
                                                                                 case 1://banco
-                                                                                    insert.InsereColeta(contextAfter, contextAfter.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
+                                                                                    insert.InsereColeta(registro, registro.Substring(0, 9), Convert.ToDouble(dtrAcesso["codigo"]));
                                                                                     break;
                                                                                 case 2://arquivo                                                                                                                                                        
                                                                                     if (!Settings.Default.flgArqUnic)
-                                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), contextAfter);
+                                                                                        insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]), registro);
                                                                                     else
-                                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                                        insert.gravaArquivo(Settings.Default.localArqUnic, registro);
                                                                                     break;
                                                                                 default:
                                                                                     break;
@@ -1058,27 +1058,27 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                                 {
                                                                                     File.Delete(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt");
                                                                                 }
-                                                                                insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", "000" + contextBefore);
+                                                                                insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", "000" + cabecalho);
                                                                             }
                                                                             else
-                                                                                insert.gravaArquivo(Settings.Default.localArqUnic, "000" + contextBefore);
+                                                                                insert.gravaArquivo(Settings.Default.localArqUnic, "000" + cabecalho);
 
                                                                             gravacao = false;
                                                                         }
-                                                                        if (contextAfter[9] == '2' && Settings.Default.AFDempregador)
+                                                                        if (registro[9] == '2' && Settings.Default.AFDempregador)
                                                                             ai += 1;
-                                                                        else if (contextAfter[9] == '3' && Settings.Default.AFDmarcacao)
+                                                                        else if (registro[9] == '3' && Settings.Default.AFDmarcacao)
                                                                             af += 1;
-                                                                        else if (contextAfter[9] == '4' && Settings.Default.AFDdatahora)
+                                                                        else if (registro[9] == '4' && Settings.Default.AFDdatahora)
                                                                             sa += 1;
-                                                                        else if (contextAfter[9] == '5' && Settings.Default.AFDempregado)
+                                                                        else if (registro[9] == '5' && Settings.Default.AFDempregado)
                                                                             em += 1;
-                                                                        else if (contextAfter[9] == '6' && Settings.Default.AFDeventosSensiveis)
+                                                                        else if (registro[9] == '6' && Settings.Default.AFDeventosSensiveis)
                                                                             ev += 1;
                                                                         if (!Settings.Default.flgArqUnic)
-                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", contextAfter);
+                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"]) + "-" + dataI + "-" + dataF + ".txt", registro);
                                                                         else
-                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, contextAfter);
+                                                                            insert.gravaArquivo(Settings.Default.localArqUnic, registro);
                                                                     }
                                                                 }
                                                                 jaImprimiu = true;
@@ -1090,9 +1090,9 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
 ");
                                                                 erroSocket = false;
                                                                 aux = -1;
-                                                                // off = 1 suppresses the generic failure message on
+                                                                // motivoExibido = 1 suppresses the generic failure message on
                                                                 // the last attempt, which clears it again.
-                                                                off = 1;
+                                                                motivoExibido = 1;
                                                             }
                                                             else
                                                             {
@@ -1112,7 +1112,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                     {
                                                                         AsyncWriteLine(@"Terminal " + Convert.ToString(dtrAcesso["IP"]) + @" sem dados!
 ");
-                                                                        off = 1;
+                                                                        motivoExibido = 1;
                                                                         erroSocket = false;
                                                                         aux = -1;
                                                                         if (sock != null)
@@ -1211,17 +1211,17 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                         }
                                         else
                                         {                                        
-                                            bool first = false;
+                                            bool falhaExibida = false;
                                             // Trailers and messages are written only on the last
                                             // allowed attempt. Earlier failures just reconnect.
                                             if (x >= repeticoes - 1)
                                             {
-                                                if (off == 0)
+                                                if (motivoExibido == 0)
                                                 {
                                                     AsyncWriteLine(Environment.NewLine + "Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToString(dtrAcesso["IP"]) + Environment.NewLine + Environment.NewLine);
-                                                    first = true;
+                                                    falhaExibida = true;
                                                 }
-                                                off = 0;
+                                                motivoExibido = 0;
 
                                                 if (radioButtonIncremental.Checked)
                                                 {
@@ -1238,7 +1238,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                             }
                                                             if (!finaliza)
                                                                 AsyncWriteLine(Environment.NewLine + "Coleta interompida terminal: " + Convert.ToString(dtrAcesso["IP"]) + "!" + Environment.NewLine + Environment.NewLine);
-                                                            else if (!first)
+                                                            else if (!falhaExibida)
                                                                 AsyncWriteLine(Environment.NewLine + "Terminal: " + Convert.ToString(dtrAcesso["IP"]) + " coletado com sucesso!" + Environment.NewLine + Environment.NewLine);
                                                             if (sock != null)
                                                                 sock.Disconecta();
@@ -1274,11 +1274,11 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                     }
                                     else if (x >= repeticoes - 1)
                                     {
-                                        if (off == 0)
+                                        if (motivoExibido == 0)
                                         {
                                             AsyncWriteLine(Environment.NewLine + "Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToString(dtrAcesso["IP"]) + Environment.NewLine + Environment.NewLine);
                                         }
-                                        off = 0;
+                                        motivoExibido = 0;
                                         if (sock != null)
                                             sock.Disconecta();
                                     }

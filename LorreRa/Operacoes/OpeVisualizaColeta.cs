@@ -96,7 +96,7 @@ namespace LorreRa.Operacoes
                     MessageBox.Show("Empregador exportado com sucesso!!!");
                     break;
                 case 2://Ponto--------------------------------------Exporta os dados da tabela da página Ponto no formato TXT.
-                    Pesquisa pp = new Operacoes.Pesquisa();
+                    Pesquisa pesquisa = new Operacoes.Pesquisa();
                     if (File.Exists("Export/Ponto-" + NSerial + ".txt"))
                     {
                         File.Delete("Export/Ponto-" + NSerial + ".txt");
@@ -120,7 +120,7 @@ namespace LorreRa.Operacoes
                         // One lookup per punch row, with single quotes doubled so a quote inside
                         // the PIS cannot end the SQL literal; a PIS with no match in Colaboradores
                         // adds nothing, so that line ends after the PIS field.
-                        sqlPonto = pp.busca("SELECT * FROM Colaboradores where PIS = '" + Convert.ToString(DBGridPonto.Columns["PIS"].CellValue(i)).Replace("'", "''") + "'");
+                        sqlPonto = pesquisa.busca("SELECT * FROM Colaboradores where PIS = '" + Convert.ToString(DBGridPonto.Columns["PIS"].CellValue(i)).Replace("'", "''") + "'");
                         if (sqlPonto.HasRows)
                         {
                             // Only the first matching collaborator is used; extra rows with the

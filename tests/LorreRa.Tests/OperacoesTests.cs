@@ -116,7 +116,7 @@ namespace LorreRa.Tests
         public void EmpregadorNaoDaSucessoAoTerminalForaDoAr()
         {
             rep.Para();
-            using (var so1 = new ServidorREP(IP1))
+            using (var servidor = new ServidorREP(IP1))
             {
                 var tela = Abre<OpeCarga>();
                 Aba(tela, 1);
