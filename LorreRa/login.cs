@@ -80,7 +80,7 @@ namespace LorreRa
 
             foreach (DataRow rows in dr)
             {
-                if (((string)((DataRow)rows)["COLUMN_NAME"]).ToUpper().Equals(campo.ToUpper()))
+                if (((string)rows["COLUMN_NAME"]).ToUpper().Equals(campo.ToUpper()))
                 {
                     flag = true; break;
                 }
@@ -109,7 +109,7 @@ namespace LorreRa
 
             foreach (DataRow rows in dr)
             {
-                if (((string)((DataRow)rows)["COLUMN_NAME"]).ToUpper().Equals(campo.ToUpper()))
+                if (((string)rows["COLUMN_NAME"]).ToUpper().Equals(campo.ToUpper()))
                 {
                     flag = true; break;
                 }
@@ -285,7 +285,6 @@ namespace LorreRa
         /// <returns></returns>
         private bool CriaDiretorioNoCurrentDirectory(string path)
         {
-            System.IO.DirectoryInfo teste;
             string currentDirectory = Environment.CurrentDirectory;
             try
             {
@@ -295,7 +294,7 @@ namespace LorreRa
                 if (System.IO.Directory.Exists(newPath))
                     return true;
 
-                teste = System.IO.Directory.CreateDirectory(newPath);
+                System.IO.Directory.CreateDirectory(newPath);
             }
             catch (Exception ex)
             {

@@ -98,8 +98,7 @@ namespace LorreRa.Biometria
             try
             {
                 rdr1.Read();
-                Boolean Retorno = Convert.ToBoolean(rdr1[0]);
-                return Retorno;
+                return Convert.ToBoolean(rdr1[0]);
             }
             finally
             {
@@ -137,7 +136,7 @@ namespace LorreRa.Biometria
                         if (Convert.ToString(DBGridGrupos.Columns["Selecionado"].CellValue(aux1)) == "True")
                         {// Se o Grupo está selecionado .
                             sql = pesquisa.buscaGrupo(Convert.ToString(DBGridGrupos.Columns["ID"].CellValue(aux1)));
-                            rdrTerm = (OleDbDataReader)pesquisa.busca(sql);
+                            rdrTerm = pesquisa.busca(sql);
                             // An empty group is only reported. The while loop below then does
                             // nothing for it.
                             if (!rdrTerm.HasRows)
@@ -163,7 +162,7 @@ namespace LorreRa.Biometria
                                 // The terminal row is looked up again by IP. A group row whose IP
                                 // has no terminal record is skipped silently.
                                 sql = pesquisa.buscaTerminal(Convert.ToString(rdrTerm["IP"]));
-                                rdrColb = (OleDbDataReader)pesquisa.busca(sql);
+                                rdrColb = pesquisa.busca(sql);
                                 if (rdrColb.Read())
                                 {
                                     if (rdbtnColUsuarios.Checked)
@@ -446,7 +445,7 @@ namespace LorreRa.Biometria
                         if (Convert.ToString(DBGridTerminais.Columns["selecionado"].CellValue(aux1)) == "True")
                         {
                             sql = pesquisa.buscaTerminal(Convert.ToString(DBGridTerminais.Columns["IP"].CellValue(aux1)));
-                            rdrTerm = (OleDbDataReader)pesquisa.busca(sql);
+                            rdrTerm = pesquisa.busca(sql);
                             if (rdrTerm.Read())
                             {
                                 if (IP_anterior != Convert.ToString(rdrTerm["IP"]))
@@ -801,7 +800,7 @@ namespace LorreRa.Biometria
 
                 // With a 12-character hex id, the id fills columns 19 to 30 and the IP starts at
                 // column 31.
-                writer.WriteLine(String.Format("{0}{1}{2}", Convert.ToString(DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss")), matricula, IP + " - " + OBS));
+                writer.WriteLine(String.Format("{0}{1}{2}", DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"), matricula, IP + " - " + OBS));
                 writer.Close();
             }
             catch (Exception ex)
@@ -845,9 +844,9 @@ namespace LorreRa.Biometria
                 string readLine;
                 while ((readLine = read.ReadLine()) != null)
                 {
-                    item = new ListViewItem(readLine.Substring(0, 19).ToString()+"",0);
-                    item.SubItems.Add(readLine.Substring(19, 12).ToString() + "");
-                    item.SubItems.Add(readLine.Substring(31, readLine.Length-31).ToString() + "");
+                    item = new ListViewItem(readLine.Substring(0, 19),0);
+                    item.SubItems.Add(readLine.Substring(19, 12));
+                    item.SubItems.Add(readLine.Substring(31, readLine.Length-31));
                     listView1.Items.Add(item);
                     listView1.EnsureVisible(listView1.Items.Count - 1);
                 }

@@ -42,7 +42,7 @@ namespace LorreRa.Biometria
 
             // The clock type is saved before anything is sent, so the next time the form opens it
             // comes back with the same type even if every clock fails.
-            Properties.Settings.Default.tipoBio = Convert.ToInt32(comboBox1.SelectedIndex);
+            Properties.Settings.Default.tipoBio = comboBox1.SelectedIndex;
             Properties.Settings.Default.Save();
 
             String comando;
@@ -105,8 +105,7 @@ namespace LorreRa.Biometria
                                             buffer4[1] = (char)resposta[2];
                                             buffer4[2] = (char)resposta[3];
                                             buffer4[3] = (char)resposta[4];
-                                            String Resposta = new string(buffer4);
-                                            tBResposta.AppendText("Terminal " + System.Convert.ToString(dr2["IP"]) + " com " + Resposta + " digital(is) carregada(s).\r\n\r\n");
+                                            tBResposta.AppendText("Terminal " + System.Convert.ToString(dr2["IP"]) + " com " + new string(buffer4) + " digital(is) carregada(s).\r\n\r\n");
                                             if (skt != null) skt.Disconecta();
                                         }
                                         else
@@ -217,8 +216,7 @@ namespace LorreRa.Biometria
                                     buffer4[1] = (char)resposta[2];
                                     buffer4[2] = (char)resposta[3];
                                     buffer4[3] = (char)resposta[4];
-                                    String Resposta = new string(buffer4);
-                                    tBResposta.AppendText("Terminal " + System.Convert.ToString(dr["IP"]) + " com " + Resposta + " digital(is) carregada(s).\r\n\r\n");
+                                    tBResposta.AppendText("Terminal " + System.Convert.ToString(dr["IP"]) + " com " + new string(buffer4) + " digital(is) carregada(s).\r\n\r\n");
                                     if (skt != null) skt.Disconecta();
                                 }
                                 else

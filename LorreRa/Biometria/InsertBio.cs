@@ -125,8 +125,7 @@ namespace LorreRa.Biometria
                 var cmrep = new OleDbCommand(sql, rep);
                 cmrep.Parameters.AddWithValue("@ICARD", icard ?? string.Empty);
                 var readrep = cmrep.ExecuteReader();
-                int grava = (readrep.HasRows) ? 1 : 0;
-                return grava;
+                return (readrep.HasRows) ? 1 : 0;
             }
             finally
             {

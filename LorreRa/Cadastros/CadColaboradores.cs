@@ -34,7 +34,7 @@ namespace LorreRa.Cadastros
         // Matrícula e PIS vão ao terminal como números (OpeCargaColab, Convert.ToInt64).
         private void numeroTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
     }
 }

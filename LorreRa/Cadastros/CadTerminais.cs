@@ -36,7 +36,7 @@ namespace LorreRa.Cadastros
         // O CPF do responsável vai ao terminal em BCD (EllaLor).
         private void numeroTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
     }
 }

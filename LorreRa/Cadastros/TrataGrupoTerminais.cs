@@ -21,9 +21,7 @@ namespace LorreRa.Cadastros
             var SQL = "DELETE FROM GrupoTerminal Where IDGrupo = ? and IDTerminal = ?";
             try
             {
-                string str = Properties.Settings.Default.REPConnectionString;
-
-                var oleDbConnection = new OleDbConnection(str);
+                var oleDbConnection = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
                 oleDbConnection.Open();
                 var cmd = new OleDbCommand(SQL, oleDbConnection);
                 // OLE DB binds "?" placeholders by position, not by name, so the parameters must
@@ -53,8 +51,7 @@ namespace LorreRa.Cadastros
             OleDbConnection oleDbConnection = null;
             try
             {
-                string str = Properties.Settings.Default.REPConnectionString;
-                oleDbConnection = new OleDbConnection(str);
+                oleDbConnection = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
                 oleDbConnection.Open();
                 var cmd = new OleDbCommand(SQL, oleDbConnection);
                 cmd.Parameters.AddWithValue("?", idG);
@@ -92,10 +89,8 @@ namespace LorreRa.Cadastros
             try
             {
                 int retorno;
-                string str = Properties.Settings.Default.REPConnectionString;
-
                 OleDbConnection oleDbConnection;
-                oleDbConnection = new OleDbConnection(str);
+                oleDbConnection = new OleDbConnection(Properties.Settings.Default.REPConnectionString);
                 oleDbConnection.Open();
                 var cmd = new OleDbCommand(SQL, oleDbConnection);
                 cmd.Parameters.AddWithValue("?", idG);

@@ -37,7 +37,7 @@ namespace LorreRa.ClassesPublicas
             {
                 // Conteudo is static and shared, so calls from several threads can interleave or
                 // duplicate text. It is cleared only after a successful write.
-                LogLORRERA.Conteudo += string.Format("{0}", DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"));
+                LogLORRERA.Conteudo += DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss");
                 LogLORRERA.Conteudo += " | " + astrTexto;
 
                 // Envio true no construtor da classe StreamWriter, para ele dar Append no arquivo, ou seja, continuar adicionando atraves do +=
@@ -77,7 +77,7 @@ namespace LorreRa.ClassesPublicas
 
             try
             {
-                LogLORRERA.Conteudo += string.Format("{0}", DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss"));
+                LogLORRERA.Conteudo += DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss");
                 LogLORRERA.Conteudo += " | " + "ERROR - Mensagem : " + ex.Message + " - STACK TRACE : " + ex.StackTrace + Environment.NewLine;
 
                 if (ex.InnerException != null)

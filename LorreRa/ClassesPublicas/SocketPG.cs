@@ -53,10 +53,9 @@ namespace LorreRa.ClassesPublicas
             // DontLinger makes Close return at once instead of waiting to flush unsent data.
             m_socWorker.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.DontLinger, true);
 
-            string strRootIP = this.IP_REP;
-            int nPorta = Convert.ToInt16("1365", 10);
+            int nPorta = 1365;
 
-            IPEndPoint iPEndPoint = new IPEndPoint(IPAddress.Parse(strRootIP), nPorta);
+            IPEndPoint iPEndPoint = new IPEndPoint(IPAddress.Parse(this.IP_REP), nPorta);
 
             LogLORRERA.GravarLog("Antes de chamar o metodo m_socWorker.Connect");
             m_socWorker.Connect(iPEndPoint);

@@ -23,9 +23,8 @@ namespace LorreRa.ClassesPublicas
 		/// </summary>
 		public int conectaCargaColaborador(SocketPG sock, string IP)
 		{
-			int num = sock.Conecta(IP);
 			int result;
-			if (num == 0)
+			if (sock.Conecta(IP) == 0)
 			{
 				result = 0;
 			}
@@ -252,7 +251,7 @@ namespace LorreRa.ClassesPublicas
           try
           {
             inicioEmpregadoPisNome_inmetro(sock, String.Format("{0:000000000000}", empregado.getPis()), empregado.getNome(), Settings.Default.TimeOut * 1000, cpf, (bloco + 1));
-            opeCargaColab.AsyncWriteLine("Matricula: " + Convert.ToString(empregado.getMatricula()) + " Carregada no IP: " + Convert.ToString(IP) + "\r\n");
+            opeCargaColab.AsyncWriteLine("Matricula: " + Convert.ToString(empregado.getMatricula()) + " Carregada no IP: " + IP + "\r\n");
           }
           catch (Exception erro)
           {

@@ -86,7 +86,6 @@ namespace LorreRa.ClassesPublicas
         {
             byte[] entrada = new byte[15];
             int resultado;
-            ios io = new ios();
 
             resultado = sock.Conecta(IP);
             if (resultado==0)
@@ -95,7 +94,7 @@ namespace LorreRa.ClassesPublicas
                 // Bytes 1..7 are zero-filled. They are already zero in a new array, so this only
                 // makes the layout explicit.
                 io.memset(entrada,1,0,7);
-                entrada[8]=(byte)((byte)(nivel-(byte)'0'));
+                entrada[8]=(byte)(nivel-(byte)'0');
                 if (sock.EnviaTcp(entrada,9)==0)
                 {
                     resultado=sock.RecebeTcp(dados,timeout);

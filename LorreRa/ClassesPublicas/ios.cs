@@ -180,8 +180,7 @@ namespace LorreRa.ClassesPublicas
            {
                byte b1=(byte)(asctohex((byte)origem[i*2])<<4);
                byte b2=asctohex((byte)origem[(i*2)+1]);
-               byte b3=(byte)(b1+b2);
-               destino[i]=b3;
+               destino[i]=(byte)(b1+b2);
            }
         }
 

@@ -169,7 +169,7 @@ namespace LorreRa.Configuracoes
         }
         private void CPFTextBox_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if ((char.IsDigit(e.KeyChar) == false) && (e.KeyChar != (char)8))
+            if ((char.IsDigit(e.KeyChar) == false) && (e.KeyChar != (char)Keys.Back))
             {
                 e.Handled = true;
             }

@@ -89,8 +89,8 @@ namespace LorreRa.Configuracoes
                 while ((linha = r.ReadLine()) != null)
                 {
                     long len = 0;
-                    if (!(long.TryParse(linha.Substring(12, 12).ToString(), out len) &&
-                        long.TryParse(linha.Substring(0, 12).ToString(), out len)))
+                    if (!(long.TryParse(linha.Substring(12, 12), out len) &&
+                        long.TryParse(linha.Substring(0, 12), out len)))
                     {
                         MessageBox.Show("Erro no formato do arquivo!");
                         break;

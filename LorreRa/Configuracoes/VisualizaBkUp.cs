@@ -239,15 +239,15 @@ namespace LorreRa.Configuracoes
                         // employee's Matricula. In a custom numeric format every '0' is a digit
                         // slot and the '6' is a literal, so a numeric serial of 123 gives
                         // "00006000000000123". Non-numeric cell values pass through unpadded.
-                        Linha = Convert.ToString(string.Format("{0:00006000000000000}", DBGridPonto.Columns["Nº Serial"].CellValue(i)));
+                        Linha = string.Format("{0:00006000000000000}", DBGridPonto.Columns["Nº Serial"].CellValue(i));
                         // NSR is zero-padded to twelve digits, for example 45 becomes
                         // "000000000045".
-                        Linha += Convert.ToString(string.Format("{0:000000000000}", DBGridPonto.Columns["NSR"].CellValue(i)));
+                        Linha += string.Format("{0:000000000000}", DBGridPonto.Columns["NSR"].CellValue(i));
                         // Every punch line carries this fixed character between the NSR and the
                         // record date.
                         Linha += "3";
                         Linha += Convert.ToString(DBGridPonto.Columns["Data do Registro"].CellValue(i));
-                        Linha += Convert.ToString(string.Format("{0:000000000000}", DBGridPonto.Columns["PIS"].CellValue(i)));
+                        Linha += string.Format("{0:000000000000}", DBGridPonto.Columns["PIS"].CellValue(i));
                         // Single quotes in the PIS are doubled so the value stays inside the SQL
                         // string literal. The lookup uses the raw PIS text, not the padded form
                         // written to the line.

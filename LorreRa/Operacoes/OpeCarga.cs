@@ -77,9 +77,7 @@ namespace LorreRa.Operacoes
 
                 rd.Read();
 
-                bool str = Convert.ToBoolean(rd[0]);
-
-                return str;
+                return Convert.ToBoolean(rd[0]);
             }
             finally
             {

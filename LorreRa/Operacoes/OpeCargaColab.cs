@@ -151,8 +151,7 @@ namespace LorreRa.Operacoes
         oleDbCommand.Parameters.AddWithValue("@ip", campo ?? string.Empty);
         OleDbDataReader oleDbDataReader = oleDbCommand.ExecuteReader();
         oleDbDataReader.Read();
-        bool result = Convert.ToBoolean(oleDbDataReader[0]);
-        return result;
+        return Convert.ToBoolean(oleDbDataReader[0]);
       }
       finally
       {
@@ -206,8 +205,7 @@ namespace LorreRa.Operacoes
           // logged.
           sThread.Abort();
         }
-        OleDbDataReader resposta = oleDbDataReader;
-        processarColaboradores(resposta);
+        processarColaboradores(oleDbDataReader);
 
         // The last Inmetro terminal never sees a change of IP after its rows, so its buffered list
         // is sent here after the loop.
@@ -272,8 +270,7 @@ namespace LorreRa.Operacoes
               sThread.Abort();
           }
           porColaborador = true;
-          OleDbDataReader resposta = oleDbDataReader;
-          processarColaboradores(resposta);
+          processarColaboradores(oleDbDataReader);
 
           // Same as in cargaPorGrupo: the last Inmetro terminal's buffered list is sent after the
           // loop.
@@ -336,7 +333,7 @@ namespace LorreRa.Operacoes
             string ip = Convert.ToString(c1TrueDBGridTerminal.Columns["IP"].CellValue(i));
             // Inmetro terminals need the CPF of the logged user; without it the loop stops at the
             // first such terminal.
-            if (isRepInMetro(Convert.ToString(ip)) && login.UsuarioLogado.CPF == "")
+            if (isRepInMetro(ip) && login.UsuarioLogado.CPF == "")
             {
               AsyncWriteLine("Para comunicação com ReP Inmetro, favor informar o CPF no cadastro de usuários: " + login.UsuarioLogado.Nome + "\r\n");
               break;
@@ -367,7 +364,7 @@ namespace LorreRa.Operacoes
 
             if (rBExclusaoTotal.Checked)
             {
-              if (!isRepInMetro(Convert.ToString(ip)))
+              if (!isRepInMetro(ip))
               {
                 // Total deletion is sent as command 51 with Matricula and PIS all zeros and an
                 // empty name.
@@ -543,11 +540,7 @@ namespace LorreRa.Operacoes
     public void AsyncWriteLine(string Text)
     {
       AsyncWrite method = tBResposta.AppendText;
-      object[] args = new string[1]
-      {
-            Text
-      };
-      tBResposta.BeginInvoke(method, args);
+      tBResposta.BeginInvoke(method, new object[] { Text });
     }
 
     private void c1Button1_Click(object sender, EventArgs e)

@@ -153,7 +153,6 @@ namespace LorreRa.Operacoes
             // Sized together with CharArray and the 350 used in every memset call. All three must
             // stay in step.
             Byte[] result = new Byte[350];
-            string textoStatus;
             int aux;
             bool erroSocket = false;
             Char[] CharArray = new Char[350];
@@ -255,7 +254,7 @@ namespace LorreRa.Operacoes
                                             // before it is sent. Example: "1234" becomes
                                             // "000001234". A non-numeric value throws and ends the
                                             // whole run through the outer catch.
-                                            nsrCol = Convert.ToString(String.Format("{0:000000000}", Convert.ToInt32(nsrCol)));
+                                            nsrCol = String.Format("{0:000000000}", Convert.ToInt32(nsrCol));
                                             aux = stcoleta.inicColeta(sock, Convert.ToString(dtrAcesso["IP"]), 49, mTxInicio.Text.Replace("/", ""), mTxFim.Text.Replace("/", ""), nsrCol, result, Settings.Default.TimeOut * 1000);
                                         }
                                         if (aux > 0)
@@ -321,8 +320,7 @@ namespace LorreRa.Operacoes
                                                                         cabecalho = cabecalho.Substring(0, 201) + registro.Substring(10, 8) + cabecalho.Substring(209, 20);
                                                                     else
                                                                     {
-                                                                        textoStatus = "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + Convert.ToString(registro.Substring(0, 9));                                                                        
-                                                                        SetControlPropertyValue(txStatus, "Text", textoStatus);
+                                                                        SetControlPropertyValue(txStatus, "Text", "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + registro.Substring(0, 9));
                                                                     }
 
 
@@ -391,7 +389,7 @@ namespace LorreRa.Operacoes
                                                                                     {
                                                                                         if (File.Exists(Convert.ToString(dtrAcesso["ParcialAFD"])))
                                                                                         {
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"] + "tmp"), "000" + cabecalho);
+                                                                                            insert.gravaArquivo(dtrAcesso["ParcialAFD"] + "tmp", "000" + cabecalho);
                                                                                             // The header goes to a separate "tmp" file and
                                                                                             // juntaArquivo merges it with the existing file. The
                                                                                             // counters are passed by ref so the merge can carry
@@ -646,7 +644,7 @@ namespace LorreRa.Operacoes
                                                         }
                                                         else
                                                         {
-                                                            insert.gravaArquivo(Convert.ToString(Settings.Default.localArqUnic), "9999999" + "99" + string.Format("{0:000000000}{1:000000000}{2:000000000}{3:000000000}9", ai, af, sa, em));
+                                                            insert.gravaArquivo(Settings.Default.localArqUnic, "9999999" + "99" + string.Format("{0:000000000}{1:000000000}{2:000000000}{3:000000000}9", ai, af, sa, em));
                                                             if (!finaliza)
                                                                 AsyncWriteLine(Environment.NewLine + "Coleta interompida terminal: " + Convert.ToString(dtrAcesso["IP"]) + "!" + Environment.NewLine + Environment.NewLine);
                                                             else
@@ -848,7 +846,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                         // The last collected NSR is normalised to 9 digits.
                                         // Example: "1234" becomes "000001234". A non-numeric value
                                         // throws into the outer catch.
-                                        nsrCol = Convert.ToString(String.Format("{0:000000000}", Convert.ToInt32(nsrCol)));
+                                        nsrCol = String.Format("{0:000000000}", Convert.ToInt32(nsrCol));
                                         aux = stcoleta.inicColeta(sock, Convert.ToString(dtrAcesso["IP"]), 49, mTxInicio.Text.Replace("/", ""), mTxFim.Text.Replace("/", ""), nsrCol, result, Settings.Default.TimeOut * 1000);
                                     }
                                     if (aux > 0)
@@ -906,8 +904,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                     cabecalho = cabecalho.Substring(0, 201) + registro.Substring(10, 8) + cabecalho.Substring(209, 20);
                                                                 else
                                                                 {
-                                                                    textoStatus = "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + Convert.ToString(registro.Substring(0, 9));
-                                                                    SetControlPropertyValue(txStatus, "Text", textoStatus);
+                                                                    SetControlPropertyValue(txStatus, "Text", "IP: " + Convert.ToString(dtrAcesso["IP"]) + "\r\nNSR: " + registro.Substring(0, 9));
                                                                 }
                                                                 if (radioButtonTotal.Checked)
                                                                 {
@@ -970,7 +967,7 @@ Coleta interompida ou falha de comunicação com o terminal IP: " + Convert.ToSt
                                                                                     {
                                                                                         if (File.Exists(Convert.ToString(dtrAcesso["ParcialAFD"])))
                                                                                         {
-                                                                                            insert.gravaArquivo(Convert.ToString(dtrAcesso["ParcialAFD"] + "tmp"), "000" + cabecalho);
+                                                                                            insert.gravaArquivo(dtrAcesso["ParcialAFD"] + "tmp", "000" + cabecalho);
                                                                                             // The header goes to a separate "tmp" file and
                                                                                             // juntaArquivo merges it with the existing file. The
                                                                                             // counters are passed by ref so existing counts can

@@ -109,14 +109,14 @@ namespace LorreRa.Operacoes
                         // the right with the serial's digits and the fixed digits stay where no
                         // serial digit reaches; a short serial is padded with these fixed digits
                         // rather than plain zeros.
-                        linha = Convert.ToString(String.Format("{0:00006000000000000}", DBGridPonto.Columns["Nº Serial"].CellValue(i)));
-                        linha += Convert.ToString(String.Format("{0:000000000000}", DBGridPonto.Columns["NSR"].CellValue(i)));
+                        linha = String.Format("{0:00006000000000000}", DBGridPonto.Columns["Nº Serial"].CellValue(i));
+                        linha += String.Format("{0:000000000000}", DBGridPonto.Columns["NSR"].CellValue(i));
                         // The literal "3" sits between the NSR and the date on every punch line,
                         // so all lines exported from this tab carry the same fixed value in that
                         // position.
                         linha += "3";
                         linha += Convert.ToString(DBGridPonto.Columns["Data do Registro"].CellValue(i));
-                        linha += Convert.ToString(String.Format("{0:000000000000}", DBGridPonto.Columns["PIS"].CellValue(i)));
+                        linha += String.Format("{0:000000000000}", DBGridPonto.Columns["PIS"].CellValue(i));
                         // One lookup per punch row, with single quotes doubled so a quote inside
                         // the PIS cannot end the SQL literal; a PIS with no match in Colaboradores
                         // adds nothing, so that line ends after the PIS field.
