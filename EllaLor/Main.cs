@@ -38,7 +38,7 @@ namespace EllaLor
             retorno2 = pesquisa.buscaSemConexao(sql, conn);
             //fim da configuração
 
-            textoLog.AppendText("Inicio " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));
+            textoLog.AppendText("Inicio " + DateTime.Now.ToString("HH:mm dd/MM/yyyy"));
 
             while (retorno2.Read())
             {
@@ -52,12 +52,12 @@ namespace EllaLor
 
                 if (retorno.Read())
                 {
-                    int sock;
-                    SocketPG s1 = new SocketPG();
+                    int resultado;
+                    SocketPG sock = new SocketPG();
                     String ultimoNSR = pesquisa.buscaUltimoNSRCol(Convert.ToString(retorno2["codigo"]));
                     // The last collected NSR is padded to nine digits, so 42 becomes 000000042; a
                     // value that isn't an Int32 throws here and stops the whole run.
-                    ultimoNSR = Convert.ToString(string.Format("{0:000000000}", Convert.ToInt32(ultimoNSR)));
+                    ultimoNSR = string.Format("{0:000000000}", Convert.ToInt32(ultimoNSR));
 
                     // Terminals of this type need the responsible person's CPF; a blank one skips
                     // this terminal only, as in OpeColeta.
@@ -71,9 +71,9 @@ namespace EllaLor
                         }
                     }
 
-                    sock = stcoleta.inicColeta(s1, Convert.ToString(retorno["IP"]), 49, "010101", "010101", ultimoNSR, rx, 100000);
+                    resultado = stcoleta.inicColeta(sock, Convert.ToString(retorno["IP"]), 49, "010101", "010101", ultimoNSR, rx, 100000);
 
-                    if (sock > 0)
+                    if (resultado > 0)
                     {
                         str = Convert.ToString((char)(rx[0])) + Convert.ToString((char)(rx[1]));
 
@@ -82,29 +82,29 @@ namespace EllaLor
                         // check below.
                         if (str == "0[" || str == "1[" || str == "2[" || str == "9[")
                         {
-                            sock = stcoleta.primeiraVez(s1, Convert.ToString(retorno["IP"]), rx, 10000);
+                            resultado = stcoleta.primeiraVez(sock, Convert.ToString(retorno["IP"]), rx, 10000);
 
-                            if (sock > 0)
+                            if (resultado > 0)
                             {
                                 str = Convert.ToString((char)(rx[0])) + Convert.ToString((char)(rx[1]));
 
                                 if (str != "ER")
                                 {
                                     io.memset(buffer, 0, (char)0, 350);
-                                    utf8Decoder.GetChars(rx, 0, sock - 2, buffer, 0);
+                                    utf8Decoder.GetChars(rx, 0, resultado - 2, buffer, 0);
                                     string stringbuffer = new string(buffer);
                                     // The header is taken from offset 4 of the decoded reply, and
-                                    // Substring(4, sock) needs the buffer to hold at least sock +
+                                    // Substring(4, resultado) needs the buffer to hold at least resultado +
                                     // 4 chars, so a reply longer than 346 bytes throws here.
-                                    stringbuffer = stringbuffer.Substring(4, sock);
+                                    stringbuffer = stringbuffer.Substring(4, resultado);
                                     stringbuffer = stringbuffer.Replace("01010001", DateTime.Now.ToString("ddMMyyyy"));
 
-                                    Boolean aa = true;
+                                    Boolean primeiroRegistro = true;
                                     do
                                     {
-                                        sock = stcoleta.proximaVez(s1, Convert.ToString(retorno["IP"]), rx, 10000);
+                                        resultado = stcoleta.proximaVez(sock, Convert.ToString(retorno["IP"]), rx, 10000);
 
-                                        if (sock > 0)
+                                        if (resultado > 0)
                                         {
                                             str = Convert.ToString((char)(rx[0])) + Convert.ToString((char)(rx[1]));
                                             // A reply starting with a digit and ']' marks the end
@@ -113,15 +113,15 @@ namespace EllaLor
                                             if (str != "0]" && str != "1]" && str != "2]" && str != "9]" && str != "ER" && str != "XR")
                                             {
                                                 io.memset(buffer, 0, (char)0, 350);
-                                                utf8Decoder.GetChars(rx, 0, sock - 2, buffer, 0);
+                                                utf8Decoder.GetChars(rx, 0, resultado - 2, buffer, 0);
                                                 str = new string(buffer);
                                                 // The first reply char and the two trailing bytes
                                                 // are dropped, so a record starts at its NSR.
-                                                str = str.Substring(1, sock - 3);
+                                                str = str.Substring(1, resultado - 3);
                                                 houveleitura = true;
 
                                                 //RECOMPÕE O ARQUIVO PARA SER SUBSTITUIDO
-                                                if (aa)
+                                                if (primeiroRegistro)
                                                 {
                                                     // The header is rebuilt from the first record
                                                     // received: its chars 10..17 replace positions
@@ -137,20 +137,20 @@ namespace EllaLor
                                                         // juntaArquivo merges the old content, filling the
                                                         // four type counters by ref so the trailer also
                                                         // counts earlier records.
-                                                        insert.gravaArquivo(Convert.ToString(retorno["ParcialAFD"] + "tmp"), "000" + temp);
+                                                        insert.gravaArquivo(retorno["ParcialAFD"] + "tmp", "000" + temp);
                                                         insert.juntaArquivo(Convert.ToString(retorno["ParcialAFD"]), ref TotRegTipo2, ref TotRegTipo5, ref TotRegTipo4, ref TotRegTipo3);
                                                     }
                                                     else
                                                     {
                                                         insert.gravaArquivo(Convert.ToString(retorno["ParcialAFD"]), "000" + temp);
                                                     }
-                                                    aa = false;
+                                                    primeiroRegistro = false;
                                                 }
 
                                                 // A record is only counted, stored and appended when
                                                 // iBuscaNSR returns 0 for its nine-digit NSR, so a
                                                 // record that is received twice is written once.
-                                                if (insert.iBuscaNSR(Convert.ToString(str.Substring(0, 9)), Convert.ToDouble(retorno["codigo"])) == 0)
+                                                if (insert.iBuscaNSR(str.Substring(0, 9), Convert.ToDouble(retorno["codigo"])) == 0)
                                                 {
                                                     // The char after the nine-digit NSR gives the record
                                                     // type; any type other than 2 to 5 is still stored
@@ -187,9 +187,9 @@ namespace EllaLor
                                                 else
                                                 {
                                                     NSR_ERR = false;
-                                                    // Forcing sock to -1 ends the do/while loop once the
+                                                    // Forcing resultado to -1 ends the do/while loop once the
                                                     // terminal sends the closing marker.
-                                                    sock = -1;
+                                                    resultado = -1;
                                                 }
 
                                             }
@@ -202,7 +202,7 @@ namespace EllaLor
                                             NSR_ERR = true;
                                             break;
                                         }
-                                    } while (sock > 0);
+                                    } while (resultado > 0);
 
                                     if (houveleitura)
                                     {
@@ -219,7 +219,7 @@ namespace EllaLor
                                     // houveleitura is cleared per terminal, so a later terminal
                                     // with nothing new gets no trailer.
                                     houveleitura = false;
-                                    textoLog.AppendText("Sucesso na coleta do terminal IP: " + Convert.ToString(retorno["IP"]) + " " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));
+                                    textoLog.AppendText("Sucesso na coleta do terminal IP: " + Convert.ToString(retorno["IP"]) + " " + DateTime.Now.ToString("HH:mm dd/MM/yyyy"));
                                 }
                                 else
                                 {
@@ -229,21 +229,21 @@ namespace EllaLor
                         }
 
                         // The connection is closed on every path where inicColeta returned a
-                        // positive socket; only the log line differs.
+                        // positive result; only the log line differs.
                         if (!NSR_ERR)
                         {
-                            s1.Disconecta();
+                            sock.Disconecta();
                         }
                         else
                         {
-                            textoLog.AppendText("Erro 1 na coleta do terminal IP: " + Convert.ToString(retorno["IP"]) + " " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));
-                            s1.Disconecta();
+                            textoLog.AppendText("Erro 1 na coleta do terminal IP: " + Convert.ToString(retorno["IP"]) + " " + DateTime.Now.ToString("HH:mm dd/MM/yyyy"));
+                            sock.Disconecta();
                         }
                     }
                     else
                     {
-                        textoLog.AppendText("Erro 2 na coleta do terminal IP: " + Convert.ToString(retorno["IP"]) + " " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));
-                        s1.Disconecta();
+                        textoLog.AppendText("Erro 2 na coleta do terminal IP: " + Convert.ToString(retorno["IP"]) + " " + DateTime.Now.ToString("HH:mm dd/MM/yyyy"));
+                        sock.Disconecta();
                     }
                 }
                 else
@@ -255,7 +255,7 @@ namespace EllaLor
             retorno2.Close();
             conn.Close();
 
-            textoLog.AppendText("Fim " + Convert.ToString(DateTime.Now.ToString("HH:mm dd/MM/yyyy")));
+            textoLog.AppendText("Fim " + DateTime.Now.ToString("HH:mm dd/MM/yyyy"));
 
             // Ends the application after a single pass, since this runs as a batch job.
             Application.Exit();
